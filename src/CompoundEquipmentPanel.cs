@@ -1,0 +1,385 @@
+using System;
+using UnityEngine;
+using TouchScript.Gestures;
+
+/// <summary>
+/// Drill-down panel for crafting. The parent icon row is a breadcrumb trail of viewed items, the
+/// child grid shows the selected item's requirements, and the single button either crafts or steps
+/// back.
+/// </summary>
+public class CompoundEquipmentPanel : PopFVUI
+{
+	public UISprite choiceSprite;
+	public UIGrid parentIconList;
+	public GameObject[] arrowsList;
+	public string accLabel;
+	public UIWidget compoundIconPosition;
+	public UIWidget lootIconPosition;
+	public UIGrid childIconList;
+	public UILabel accessoryName;
+	public UIWidget parentWidget;
+	public UILabel buttonLabel;
+	public string compoundAccLabel;
+	public UIWidget lootListWidget;
+	public UIGrid lootList;
+	public UILabel huafei;
+	public UIWidget jinbiPosition;
+	public GameRoot.VSF onClick;
+	private bool canCompound;
+	private bool isParentIconOnClick;
+	public GameRoot.VVF eiPanelTweenPosition;
+	public GameObject[] line;
+	private PlayerAttributeReq playerAttributeReq;
+
+	public CompoundEquipmentPanel ()
+	{
+	}
+
+	public void Start ()
+	{
+		AccessoryAction.viewAccessoryConfig (accLabel, new HttpCommand.success (viewAccessoryConfigCallBack));
+	}
+
+	public void buttonOnClick ()
+	{
+		if (onClick != null) {
+			this.onClick (this.accLabel);
+		}
+	}
+
+	/// <summary>
+	/// Clicking an icon already in the breadcrumb row trims the trail after it, so the callback
+	/// must not append it again. isParentIconOnClick carries that choice into the async callback.
+	/// </summary>
+	public void viewAccessory (string accLabel, GameObject currentIcon)
+	{
+		if (currentIcon.transform.parent == this.parentIconList.transform) {
+			this.accessoryIconOnClick (currentIcon);
+			this.isParentIconOnClick = true;
+		} else {
+			this.isParentIconOnClick = false;
+		}
+		this.accLabel = accLabel;
+		AccessoryAction.viewAccessoryConfig (accLabel, new HttpCommand.success (viewAccessoryConfigCallBack));
+	}
+
+	public void viewMaterial (string accLabel, GameObject currentIcon)
+	{
+		if (currentIcon.transform.parent == this.parentIconList.transform) {
+			this.accessoryIconOnClick (currentIcon);
+			this.isParentIconOnClick = true;
+		} else {
+			this.isParentIconOnClick = false;
+		}
+		this.accLabel = accLabel;
+		MaterialConfigAction.viewMaterialConfig (accLabel, new HttpCommand.success (viewAccessoryConfigCallBack));
+	}
+
+	/// <summary>
+	/// Handles both accessory and material configs. Only objects[0] is read. An item with
+	/// requirements shows a crafting recipe; otherwise it falls back to the missions that drop it.
+	/// </summary>
+	public void viewAccessoryConfigCallBack (Result res)
+	{
+		if (res != null) {
+			// Reset before showRequirementList, which clears it for any requirement short of its
+			// count.
+			canCompound = true;
+			if (res.objects [0] is AccessoryConfig) {
+				AccessoryConfig accessoryConfig = res.objects [0] as AccessoryConfig;
+				this.accessoryName.text = accessoryConfig.name;
+				// Clear before building, or icons from the previous item would stay mixed in with
+				// the new ones.
+				clearUI ();
+				if (!isParentIconOnClick) {
+					SmallAccessoryIcon smallAccessoryIcon = SmallAccessoryIcon.createSmallAccessoryIcon (accessoryConfig, parentIconList.gameObject);
+					smallAccessoryIcon.onClick = new SmallAccessoryIcon.VOSF (viewAccessory);
+					parentIconList.Reposition ();
+				}
+				BaseRequirement[] requirementList = accessoryConfig.requirementList;
+				Campaign[] lootCpgList = accessoryConfig.lootCpgList;
+				if (requirementList != null && requirementList.Length > 0) {
+					showRequirementList (requirementList);
+					SmallAccessoryIcon smallAccessoryIcon = SmallAccessoryIcon.createSmallAccessoryIcon (accessoryConfig, compoundIconPosition.gameObject);
+				} else if (lootCpgList != null && lootCpgList.Length > 0) {
+					lootListWidget.gameObject.SetActive (true);
+					showLootList (lootCpgList);
+				}
+			}
+			if (res.objects [0] is MaterialConfig) {
+				MaterialConfig materialConfig = res.objects [0] as MaterialConfig;
+				accessoryName.text = materialConfig.name;
+				clearUI ();
+				if (!isParentIconOnClick) {
+					SmallAccessoryIcon smallAccessoryIcon = SmallAccessoryIcon.createSmallAccessoryIcon (materialConfig, parentIconList.gameObject);
+					smallAccessoryIcon.onClick = new SmallAccessoryIcon.VOSF (viewMaterial);
+					parentIconList.Reposition ();
+				}
+				BaseRequirement[] requirementList = materialConfig.requirementList;
+				Campaign[] lootCpgList = materialConfig.lootCpgList;
+				if (requirementList != null && requirementList.Length > 0) {
+					this.showRequirementList (requirementList);
+					SmallAccessoryIcon smallAccessoryIcon = SmallAccessoryIcon.createSmallAccessoryIcon (materialConfig, compoundIconPosition.gameObject);
+				} else if (lootCpgList != null && lootCpgList.Length > 0) {
+					lootListWidget.gameObject.SetActive (true);
+					showLootList (lootCpgList);
+				}
+			}
+			// Arrows and the highlight position depend on the breadcrumb length, so they are
+			// updated after any append.
+			this.viewArrows ();
+		}
+	}
+
+	/// <summary>
+	/// Counts only accessory and material requirements in num. The player-attribute requirement
+	/// becomes the cost shown at jinbiPosition and is kept for the money check.
+	/// </summary>
+	public void showRequirementList (BaseRequirement[] requirementList)
+	{
+		if (requirementList != null && requirementList.Length > 0) {
+			int num = 0;
+			for (int i = 0; i < requirementList.Length; i++) {
+				if (requirementList [i] is AccessoryReq) {
+					AccessoryReq accessoryReq = requirementList [i] as AccessoryReq;
+					SmallAccessoryIcon smallAccessoryIcon2 = SmallAccessoryIcon.createSmallAccessoryIcon (accessoryReq.accessoryConfig, childIconList.gameObject);
+					smallAccessoryIcon2.onClick = new SmallAccessoryIcon.VOSF (viewAccessory);
+					smallAccessoryIcon2.numLabel.gameObject.SetActive (true);
+					smallAccessoryIcon2.value = accessoryReq.value;
+					smallAccessoryIcon2.currentValue = accessoryReq.currentValue;
+					smallAccessoryIcon2.numLabel.text = accessoryReq.currentValue + "/" + accessoryReq.value;
+					if (accessoryReq.currentValue < accessoryReq.value) {
+						smallAccessoryIcon2.numLabel.color = Color.red;
+						canCompound = false;
+					}
+					num++;
+				} else if (requirementList [i] is MaterialReq) {
+					MaterialReq materialReq = requirementList [i] as MaterialReq;
+					SmallAccessoryIcon smallAccessoryIcon2 = SmallAccessoryIcon.createSmallAccessoryIcon (materialReq.config, childIconList.gameObject);
+					smallAccessoryIcon2.onClick = new SmallAccessoryIcon.VOSF (viewMaterial);
+					smallAccessoryIcon2.numLabel.gameObject.SetActive (true);
+					smallAccessoryIcon2.value = materialReq.value;
+					smallAccessoryIcon2.currentValue = materialReq.currentValue;
+					smallAccessoryIcon2.numLabel.text = materialReq.currentValue + "/" + materialReq.value;
+					if (materialReq.currentValue < materialReq.value) {
+						smallAccessoryIcon2.numLabel.color = Color.red;
+						canCompound = false;
+					}
+					num++;
+				} else if (requirementList [i] is PlayerAttributeReq) {
+					this.playerAttributeReq = (requirementList [i] as PlayerAttributeReq);
+					AttributeIcon attributeIcon = AttributeIcon.CreateAttributeIcon ((float)this.playerAttributeReq.value, (PlayerAttribute)this.playerAttributeReq.paType, this.jinbiPosition.gameObject, 0f);
+				}
+			}
+			// Shows only the connector line whose index is num - 1, so three material icons enable
+			// line[2], and no requirements enable none.
+			for (int i = 0; i < this.line.Length; i++) {
+				this.line [i].SetActive (num - 1 == i);
+			}
+			this.childIconList.Reposition ();
+			this.huafei.gameObject.SetActive (true);
+			this.buttonLabel.text = StringConstants.COMPOUND;
+			// The button's action is switched here; showLootList switches it to going back.
+			this.onClick = new GameRoot.VSF (this.compoundButtonOnClick);
+		}
+	}
+
+	public void showLootList (Campaign[] lootCpgList)
+	{
+		if (lootCpgList != null && lootCpgList.Length > 0) {
+			for (int i = 0; i < lootCpgList.Length; i++) {
+				PathwayIcon pathwayIcon = PathwayIcon.CreateIcon (this.lootList.gameObject, true);
+				pathwayIcon.onClick += new GameRoot.VOF (onClickPathwayIcon);
+				pathwayIcon.SetData (lootCpgList [i]);
+			}
+		}
+		this.lootList.Reposition ();
+		this.buttonLabel.text = StringConstants.RETURN;
+		this.huafei.gameObject.SetActive (false);
+		GameObject[] array = this.line;
+		for (int j = 0; j < array.Length; j++) {
+			GameObject gameObject = array [j];
+			gameObject.SetActive (false);
+		}
+		this.onClick = new GameRoot.VSF (this.backToLastOperation);
+	}
+
+	public void onClickPathwayIcon (GameObject gameobj)
+	{
+		PathwayIcon component = gameobj.GetComponent<PathwayIcon> ();
+		if (component.localCampaign != null) {
+			CampaignAction.viewCampaign (component.localCampaign.label, new HttpCommand.success (this.viewCampaignCallback));
+		}
+	}
+
+	public void viewCampaignCallback (Result re)
+	{
+		if (re != null) {
+			GameLevelUI gameLevelUI = UIUtil.createComponentUI ("GameLevelUI", null, true, false, null) as GameLevelUI;
+			UIUtil.addBGCB (gameLevelUI.gameObject, new GameRoot.VVF (gameLevelUI.RemoveUI));
+			gameLevelUI.campaign = (re.objects [0] as Campaign);
+			gameLevelUI.init (1);
+		}
+	}
+
+	/// <summary>
+	/// Destroy is deferred to the end of the frame, so GetChildList still returns the old children
+	/// when the callback builds new ones right after. The grids are flagged to reposition.
+	/// </summary>
+	public void clearUI ()
+	{
+		if (this.childIconList.GetChildList ().Count > 0) {
+			for (int i = 0; i < this.childIconList.GetChildList ().Count; i++) {
+				UnityEngine.Object.Destroy (this.childIconList.GetChild (i).gameObject);
+			}
+			this.childIconList.repositionNow = true;
+		}
+		if (this.compoundIconPosition.transform.childCount > 0) {
+			UnityEngine.Object.Destroy (this.compoundIconPosition.GetComponentInChildren<UISprite> ().gameObject);
+		}
+		if (this.lootIconPosition.transform.childCount > 0) {
+			UnityEngine.Object.Destroy (this.lootIconPosition.GetComponentInChildren<UISprite> ().gameObject);
+		}
+		if (jinbiPosition.transform.childCount > 0) {
+			UnityEngine.Object.Destroy (this.jinbiPosition.GetComponentInChildren<UISprite> ().gameObject);
+		}
+		if (this.lootList.GetChildList ().Count > 0) {
+			for (int i = 0; i < this.lootList.GetChildList ().Count; i++) {
+				UnityEngine.Object.Destroy (this.lootList.GetChild (i).gameObject);
+			}
+			this.lootList.repositionNow = true;
+		}
+		this.lootListWidget.gameObject.SetActive (false);
+	}
+
+	/// <summary>
+	/// Removes every breadcrumb after the clicked icon. Clicking index 1 of 4 destroys the icons at
+	/// 2 and 3.
+	/// </summary>
+	public void accessoryIconOnClick (GameObject icon)
+	{
+		int index = this.parentIconList.GetIndex (icon.transform);
+		for (int i = index + 1; i < this.parentIconList.GetChildList ().Count; i++) {
+			UnityEngine.Object.Destroy (this.parentIconList.GetChild (i).gameObject);
+		}
+		icon.transform.InverseTransformPoint (this.parentWidget.transform.position);
+	}
+
+	public void viewArrows ()
+	{
+		for (int i = 0; i < this.arrowsList.Length; i++) {
+			GameObject gameObject = this.arrowsList [i];
+			gameObject.SetActive (false);
+		}
+		// One arrow between each adjacent pair of breadcrumbs. Three icons enable arrowsList[0]
+		// and [1], so arrowsList needs at least the trail length minus one entries.
+		for (int j = 0; j < this.parentIconList.GetChildList ().Count - 1; j++) {
+			this.arrowsList [j].SetActive (true);
+		}
+		// Moves the choice marker onto the last breadcrumb, which is the item being viewed.
+		GameObject gameObject2 = this.parentIconList.GetChild (this.parentIconList.GetChildList ().Count - 1).gameObject;
+		Vector3 vector = this.parentWidget.transform.InverseTransformPoint (gameObject2.transform.position);
+		TweenPosition tween = TweenPosition.Begin (this.choiceSprite.gameObject, 0.05f, vector);
+		tween.method = UITweener.Method.EaseIn;
+	}
+
+	/// <summary>
+	/// Checks materials first, so a player short on both sees only the material tip.
+	/// playerAttributeReq is the cost kept by showRequirementList.
+	/// </summary>
+	public void compoundButtonOnClick (string accLabel)
+	{
+		Player currentPlayer = DataStore.currentPlayer;
+		if (canCompound && currentPlayer.money >= this.playerAttributeReq.value) {
+			AccessoryAction.createNewAccessory (accLabel, new HttpCommand.success (createNewAccessoryCallback));
+		}
+		else if (!canCompound) {
+			TipUtil.createInfoTip (StringConstants.MATERIAL_NOT_ENOUGH_NO_COMPOUND, null);
+		}
+		else if (currentPlayer.money < this.playerAttributeReq.value) {
+			TipUtil.createInfoTip (StringConstants.MONEY_NOT_ENOUGH_NO_COMPOUND, null);
+		}
+	}
+
+	public void createNewAccessoryCallback (Result res)
+	{
+		if (this.childIconList.GetChildList ().Count > 0) {
+			SmallAccessoryIcon[] componentsInChildren = this.childIconList.GetComponentsInChildren<SmallAccessoryIcon> ();
+			for (int i = 0; i < componentsInChildren.Length; i++) {
+				SmallAccessoryIcon smallAccessoryIcon = componentsInChildren [i];
+				smallAccessoryIcon.flash (0f);
+			}
+		}
+		SmallAccessoryIcon componentInChildren = this.compoundIconPosition.GetComponentInChildren<SmallAccessoryIcon> ();
+		if (componentInChildren != null) {
+			componentInChildren.flash (0.8f);
+		}
+		GameRoot.cameraSound.playAudio (GameRoot.cameraSound.compoundItem, -1);
+		this.refreshValue ();
+		if (WeaponInfo.instance != null) {
+			WeaponInfo.instance.refreshMech ();
+		}
+	}
+
+	/// <summary>
+	/// The counts are updated on the client after a craft instead of being fetched again. With 5/2,
+	/// one craft leaves 3/2, and another leaves 1/2, shown red, which blocks further crafting.
+	/// </summary>
+	public void refreshValue ()
+	{
+		this.canCompound = true;
+		if (this.childIconList != null && this.childIconList.GetChildList ().Count > 0) {
+			for (int i = 0; i < this.childIconList.GetChildList ().Count; i++) {
+				SmallAccessoryIcon component = this.childIconList.GetChild (i).GetComponent<SmallAccessoryIcon> ();
+				component.currentValue -= component.value;
+				if (component.currentValue < component.value) {
+					component.numLabel.color = Color.red;
+					this.canCompound = false;
+				}
+				component.numLabel.text = component.currentValue + "/" + component.value;
+			}
+		}
+	}
+
+	/// <summary>
+	/// With a single breadcrumb the panel closes; otherwise it reopens the previous item, which
+	/// trims the trail through viewAccessory.
+	/// </summary>
+	public void backToLastOperation (string str = null)
+	{
+		if (this.parentIconList.GetChildList ().Count == 1) {
+			this.closeThis ();
+		}
+		else if (this.parentIconList.GetChildList ().Count > 1) {
+			int count = this.parentIconList.GetChildList ().Count;
+			Transform child = this.parentIconList.GetChild (count - 2);
+			string accLabel = child.GetComponent<SmallAccessoryIcon> ().accLabel;
+			this.viewAccessory (accLabel, child.gameObject);
+		}
+	}
+
+	public void tweenPositionFinish ()
+	{
+		UnityEngine.Object.Destroy (base.gameObject);
+	}
+
+	private void closeThis ()
+	{
+		TweenPosition tweenPosition = TweenPosition.Begin (base.gameObject, 0.2f, new Vector3 (0f, 0f, 0f));
+		TweenAlpha tweenAlpha = TweenAlpha.Begin (base.gameObject, 0.2f, 0f);
+		tweenPosition.AddOnFinished (new EventDelegate.Callback (this.tweenPositionFinish));
+		if (this.eiPanelTweenPosition != null) {
+			this.eiPanelTweenPosition ();
+		}
+	}
+
+	public void openStoreGoodUI ()
+	{
+		BuyGoldUI buyGoldUI = UIUtil.createComponentUI ("BuyGoldUI", null, true, false, null) as BuyGoldUI;
+	}
+
+	public void removeUI ()
+	{
+		this.closeThis ();
+	}
+}

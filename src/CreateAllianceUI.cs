@@ -1,0 +1,66 @@
+using UnityEngine;
+
+/// <summary>
+/// The name and info check in quedingButton has no body, so confirming sends nothing.
+/// </summary>
+public class CreateAllianceUI : PopFVUI
+{
+	public UILabel inputname;
+	public UILabel inputinfo;
+	public UILabel inputQQ;
+	public SelectAllianceUI firstui;
+
+	public CreateAllianceUI ()
+	{
+	}
+
+	private void Awake ()
+	{
+		base.Awake ();
+	}
+
+	private void Start ()
+	{
+		base.Start ();
+		this.init ();
+	}
+
+	private void Update ()
+	{
+		base.Update ();
+	}
+
+	public void init ()
+	{
+	}
+
+	/// <summary>
+	/// Opens the alliance info screen, then closes both this screen and the selection screen that
+	/// opened it.
+	/// </summary>
+	public void refresh ()
+	{
+		AllianceInfoUI allianceInfoUI = UIUtil.createComponentUI ("AllianceInfoUI", null, true, false, null) as AllianceInfoUI;
+		UIUtil.addBGCB (allianceInfoUI.gameObject, new GameRoot.VVF (allianceInfoUI.fanhui));
+		this.fanhui ();
+		this.firstui.fanhui ();
+	}
+
+	public void resultCallBack (Result r = null)
+	{
+		if (r != null) {
+		}
+		this.refresh ();
+	}
+
+	public void quedingButton ()
+	{
+		if (this.inputname.text != null && this.inputinfo.text != null) {
+		}
+	}
+
+	public void fanhui ()
+	{
+		UIUtil.removeUI (base.gameObject, null, false);
+	}
+}

@@ -1,0 +1,8 @@
+/// <summary>
+/// NORMAL is 0 and the default style.
+/// </summary>
+public enum GuideDialogStyle
+{
+	NORMAL,
+	FRAMED
+}

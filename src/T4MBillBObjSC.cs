@@ -1,0 +1,11 @@
+using UnityEngine;
+public class T4MBillBObjSC : MonoBehaviour 
+{
+	/// <summary>
+	/// Hidden from the Inspector but still public and serialized.
+	/// </summary>
+	[HideInInspector]
+	public Renderer Render;
+	[HideInInspector]
+	public Transform Transf;
+}

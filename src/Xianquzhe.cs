@@ -1,0 +1,6 @@
+/// <summary>
+/// Adds no members; everything comes from MechServlet.
+/// </summary>
+public class Xianquzhe : MechServlet
+{
+}

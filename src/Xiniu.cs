@@ -1,0 +1,15 @@
+using UnityEngine;
+
+public class Xiniu : MechServlet
+{
+	public Transform weapon;
+
+	/// <summary>
+	/// Ignored while attack plays, so an attack is never cut short.
+	/// </summary>
+	public override void  unitActionIdle()
+	{
+		if (!m_animation.IsPlaying(GameConstants.ANI_LABEL_ATTACK))
+			base.unitActionIdle();
+	}
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// Adds no members; everything comes from SoldierServlet.
+/// </summary>
+public class ZMutalisk : SoldierServlet
+{
+}

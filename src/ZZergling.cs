@@ -1,0 +1,11 @@
+public class ZZergling : SoldierServlet
+{
+
+	/// <summary>
+	/// Only runs the base Awake; no extra setup.
+	/// </summary>
+	protected override void Awake()
+	{
+		base.Awake();
+	}
+}
