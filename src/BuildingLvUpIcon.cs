@@ -38,7 +38,7 @@ public class BuildingLvUpIcon : MonoBehaviour {
         BuildingLevelUpStatus levelupStatus=buildingServlet.building.getLevelUpStatus();
         // The same four conditions colour smallLevelLabel in BuildingTag; change both together or
         // the icon and the label will disagree.
-        if(levelupStatus!=BuildingLevelUpStatus.NOT_ALLOW && DataStore.currentPlayer.scvFree >0 && buildingServlet.building.getBuildingStatus()==BuildingStatus.NORMAL && !buildingServlet.newBuilding){
+        if(levelupStatus!=BuildingLevelUpStatus.DISALLOW && DataStore.currentPlayer.scvFree >0 && buildingServlet.building.getBuildingStatus()==BuildingStatus.NORMAL && !buildingServlet.newBuilding){
             levelupSprite.gameObject.SetActive(true);
             if(levelupStatus==BuildingLevelUpStatus.ALLOW_NO_RES){
                 levelupSprite.color=Color.yellow;

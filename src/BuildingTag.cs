@@ -22,7 +22,7 @@ public class BuildingTag : MonoBehaviour
 	bool needRefresh = false;
 	int currentTime = 0;
 	bool currentShowTime = false;
-	BuildingSelectStatus currentSelectStatus= BuildingSelectStatus.NOT_SELECTED;
+	BuildingSelectStatus currentSelectStatus= BuildingSelectStatus.NORMAL;
 	
 	//显示收集信息
 	bool currentResource = false;
@@ -63,7 +63,7 @@ public class BuildingTag : MonoBehaviour
 	{
 		//建造中 或者 正在升级的时候显示倒计时
 		BuildingStatus status = (BuildingStatus)buildingServlet.building.status;
-		bool showTime = status==BuildingStatus.BUILDING||status==BuildingStatus.UPGRADING||status==BuildingStatus.TECH_RESERCHING;
+		bool showTime = status==BuildingStatus.CREATING||status==BuildingStatus.UPGRADING||status==BuildingStatus.TECH_RESERCHING;
 		if (needRefresh || showTime != currentShowTime) {
 			currentShowTime = showTime;
 			timeSlider.gameObject.SetActive(currentShowTime);
@@ -118,7 +118,7 @@ public class BuildingTag : MonoBehaviour
 			}
 			
 			BuildingLevelUpStatus levelupStatus=buildingServlet.building.getLevelUpStatus();
-			if(levelupStatus!=BuildingLevelUpStatus.NOT_ALLOW && DataStore.currentPlayer.scvFree>0 && buildingServlet.building.getBuildingStatus()==BuildingStatus.NORMAL && !buildingServlet.newBuilding){
+			if(levelupStatus!=BuildingLevelUpStatus.DISALLOW && DataStore.currentPlayer.scvFree>0 && buildingServlet.building.getBuildingStatus()==BuildingStatus.NORMAL && !buildingServlet.newBuilding){
 				if(levelupStatus==BuildingLevelUpStatus.ALLOW_NO_RES){
 					smallLevelLabel.color=Color.yellow;
 				}else{

@@ -95,7 +95,7 @@ public class CampaignIcon : MonoBehaviour
 	public virtual void onTapped(object sender, EventArgs e)
 	{
 		// Locked campaigns ignore taps entirely.
-		if(campaign.campaignStatus!=CampaignStatus.LOCKED)
+		if(campaign.campaignStatus!=CampaignStatus.DISABLE)
 		{
 			CampaignAction.viewCampaign(campaign.label,new HttpCommand.success(viewCampaignCallback));
 			MapScreen.instance.focusCampaign(this);
@@ -134,7 +134,7 @@ public class CampaignIcon : MonoBehaviour
 
 		switch(campaign.campaignStatus)
 		{
-		case CampaignStatus.LOCKED:
+		case CampaignStatus.DISABLE:
 			unitServlet.changeColorAndLayer(Color.red,"lowLightMap");
 			break;
 		case CampaignStatus.ALLOW:

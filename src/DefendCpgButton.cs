@@ -28,7 +28,7 @@ public class DefendCpgButton : MonoBehaviour
 
 	private void Update ()
 	{
-		if (this.button != null && this.campaign != null && this.campaign.campaignStatus == eCampaignStatus.LOCK) {
+		if (this.button != null && this.campaign != null && this.campaign.campaignStatus == CampaignStatus.DISABLE) {
 			this.button.state = UIButtonColor.State.Disabled;
 		}
 	}
@@ -62,7 +62,7 @@ public class DefendCpgButton : MonoBehaviour
 		// attempts left still shows the out-of-attempts tip.
 		if (DataStore.currentPlayer.restDefCampaignTimes <= 0) {
 			TipUtil.createInfoTip (StringConstants.DEFEND_CHALLAGE_TIME_OUT, null);
-		} else if (this.campaign.campaignStatus != eCampaignStatus.LOCK) {
+		} else if (this.campaign.campaignStatus != CampaignStatus.DISABLE) {
 			CampaignAction.viewCampaign (this.campaign.label, new HttpCommand.success (this.viewCampaignCallback));
 		}
 	}

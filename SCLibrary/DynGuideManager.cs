@@ -1,0 +1,2 @@
+public class DynGuideManager : IGuideManager {
+}

@@ -1,0 +1,4 @@
+public class ChatInfo : DataObject {
+
+	public ChatMessage[] cmList { get; set; }
+}

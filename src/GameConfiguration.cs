@@ -1,0 +1,4 @@
+public class GameConfiguration : DataObject {
+
+	public bool chatShowSystemAnnouncement { get; set; }
+}

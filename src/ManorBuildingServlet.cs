@@ -1,0 +1,13 @@
+using UnityEngine;
+
+/// <summary>
+/// A building placed in the manor: its model data and selection state, and the unit that draws it.
+/// </summary>
+public class ManorBuildingServlet : MonoBehaviour
+{
+	public Building building;
+	public BuildingSelectStatus buildingSelectStatus;
+	// true while a building from the build menu is still being placed
+	public bool newBuilding;
+	public UnitServlet unitServlet;
+}

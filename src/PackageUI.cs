@@ -1,0 +1,34 @@
+using UnityEngine;
+
+/// <summary>
+/// The player's package: one icon for each accessory and material of the last package reply.
+/// </summary>
+public class PackageUI : FVUI
+{
+	public UIGrid itemGrid;
+
+	/// <summary>
+	/// Destroy waits for the end of the frame, so the old icons are taken off the grid first.
+	/// </summary>
+	public void resultCallBack (Result r = null)
+	{
+		if (r == null) {
+			return;
+		}
+		while (itemGrid.transform.childCount > 0) {
+			Transform old = itemGrid.transform.GetChild (0);
+			old.parent = null;
+			Object.Destroy (old.gameObject);
+		}
+		foreach (object o in r.objects) {
+			if (o is Accessory) {
+				AccessoryIcon accessoryIcon = UIUtil.createComponentUI ("AccessoryIcon", itemGrid.gameObject) as AccessoryIcon;
+				accessoryIcon.init (o as Accessory);
+			} else if (o is Material79) {
+				MaterialIcon materialIcon = UIUtil.createComponentUI ("MaterialIcon", itemGrid.gameObject) as MaterialIcon;
+				materialIcon.init (o as Material79);
+			}
+		}
+		itemGrid.Reposition ();
+	}
+}

@@ -1,0 +1,4 @@
+// Replaces NGUI's UIBasicSprite: the base of sprites.
+public class UIBasicSprite : UIWidget
+{
+}

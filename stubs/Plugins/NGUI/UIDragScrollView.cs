@@ -1,0 +1,6 @@
+// Replaces NGUI's UIDragScrollView: marks an object that drags its scroll view (nothing scrolls here).
+using UnityEngine;
+
+public class UIDragScrollView : MonoBehaviour
+{
+}

@@ -1,0 +1,8 @@
+// Replaces NGUI's UIPanel: keeps its render queue settings.
+public class UIPanel : UIRect
+{
+	public enum RenderQueue { Automatic, StartAt, Explicit }
+
+	public RenderQueue renderQueue = RenderQueue.Automatic;
+	public int startingRenderQueue = 3000;
+}

@@ -1,0 +1,6 @@
+// Replaces NGUI's UIRect: the base of widgets and panels.
+using UnityEngine;
+
+public class UIRect : MonoBehaviour
+{
+}

@@ -1,0 +1,6 @@
+// Replaces NGUI's UIRoot: marks the root of the UI.
+using UnityEngine;
+
+public class UIRoot : MonoBehaviour
+{
+}

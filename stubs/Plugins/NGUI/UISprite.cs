@@ -1,0 +1,5 @@
+// Replaces NGUI's UISprite: keeps its sprite name.
+public class UISprite : UIBasicSprite
+{
+	public string spriteName;
+}

@@ -1,0 +1,9 @@
+// Replaces TouchScript's Gesture: the base of gestures.
+using UnityEngine;
+
+namespace TouchScript.Gestures
+{
+	public class Gesture : MonoBehaviour
+	{
+	}
+}

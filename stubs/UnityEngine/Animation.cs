@@ -1,0 +1,59 @@
+// Stand-in for the Unity engine: Animation, a state per clip name that keeps what was played (nothing moves).
+using System;
+using System.Collections;
+
+namespace UnityEngine {
+	public sealed class Animation : Behaviour, IEnumerable {
+		// The clip names; a view gives them as "clips": ["idle", ...].
+		public string[] clips = new string[0];
+		AnimationState[] built;
+		string[] builtFrom;
+		Animation builtFor;
+
+		public WrapMode wrapMode { get; set; }
+
+		// Built from clips when first needed, and anew for a copy of this component.
+		AnimationState[] states {
+			get {
+				if (builtFor != this || builtFrom != clips) {
+					built = Array.ConvertAll(clips, c => new AnimationState(c));
+					builtFrom = clips;
+					builtFor = this;
+				}
+				return built;
+			}
+		}
+
+		public AnimationState this[string name] { get { return Array.Find(states, s => s.name == name); } }
+		public AnimationClip GetClip(string name) { AnimationState s = this[name]; return s == null ? null : s.clip; }
+		public int GetClipCount() { return states.Length; }
+		public IEnumerator GetEnumerator() { return states.GetEnumerator(); }
+		public bool IsPlaying(string name) { AnimationState s = this[name]; return s != null && s.playing; }
+
+		public bool Play(string animation) {
+			AnimationState s = this[animation];
+			if (s == null) {
+				Debug.Log("The animation state " + animation + " could not be played because it couldn't be found!");
+				return false;
+			}
+			foreach (AnimationState o in states)
+				o.playing = o == s;
+			return true;
+		}
+		// Without time the fade is over at once.
+		public void CrossFade(string animation) { Play(animation); }
+		// Plays now if nothing plays; otherwise the queued clip waits for an end that never comes without time.
+		public AnimationState PlayQueued(string animation) {
+			AnimationState s = this[animation];
+			if (s != null && Array.TrueForAll(states, o => !o.playing))
+				s.playing = true;
+			return s;
+		}
+		public AnimationState CrossFadeQueued(string animation) { return PlayQueued(animation); }
+		public AnimationState CrossFadeQueued(string animation, float fadeLength) { return PlayQueued(animation); }
+		public void Stop() {
+			foreach (AnimationState s in states)
+				s.playing = false;
+		}
+	}
+}

@@ -1,0 +1,7 @@
+// Stand-in for the Unity engine: BoxCollider.
+namespace UnityEngine {
+	public sealed class BoxCollider : Collider {
+		public Vector3 center { get; set; }
+		public Vector3 size { get; set; } = Vector3.one;
+	}
+}

@@ -1,0 +1,9 @@
+// Stand-in for the Unity engine: Debug, writing to the console.
+using System;
+
+namespace UnityEngine {
+	public sealed class Debug {
+		public static void Log(object message) { Console.WriteLine(message); }
+		public static void LogError(object message) { Console.Error.WriteLine(message); }
+	}
+}

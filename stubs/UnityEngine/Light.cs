@@ -1,0 +1,6 @@
+// Stand-in for the Unity engine: Light (nothing is lit).
+namespace UnityEngine {
+	public sealed class Light : Behaviour {
+		public float intensity { get; set; } = 1;
+	}
+}

@@ -1,0 +1,4 @@
+// Stand-in for the Unity engine: WrapMode.
+namespace UnityEngine {
+	public enum WrapMode { Loop = 2 }
+}
