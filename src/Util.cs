@@ -84,7 +84,7 @@ public class Util
         {
             float c = source - dest;
             float d = dest + 360 - source;
-            if (d < c)
+            if (c < d)
             {
                 return -1;
             }
