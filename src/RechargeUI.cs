@@ -13,7 +13,9 @@ public class RechargeUI : PopFVUI
 
 	public void buy ()
 	{
-		TipUtil.createInfoTip (StringConstants.FUNCTION_IS_NOT_OPEN, null);
+		if (!PlatformSDK.pay ()) {
+			TipUtil.createInfoTip (StringConstants.FUNCTION_IS_NOT_OPEN, null);
+		}
 	}
 
 	public void fanhui ()

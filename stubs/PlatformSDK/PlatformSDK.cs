@@ -17,6 +17,12 @@ public static class PlatformSDK {
 		calls.Add("logout");
 	}
 
+	// The store takes no payment here: every purchase answers unpaid.
+	public static bool pay() {
+		calls.Add("pay");
+		return false;
+	}
+
 	// e.g. "U7Config.aid=3"
 	public static void setConfigProperty(string config, string property, object value) {
 		calls.Add(config + "." + property + "=" + value);
