@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// The name and info check in quedingButton has no body, so confirming sends nothing.
+/// Creates an alliance from the name, info and QQ inputs; the reply opens the alliance info screen.
 /// </summary>
 public class CreateAllianceUI : PopFVUI
 {
@@ -56,6 +56,7 @@ public class CreateAllianceUI : PopFVUI
 	public void quedingButton ()
 	{
 		if (this.inputname.text != null && this.inputinfo.text != null) {
+			AllianceAction.createAlliance (this.inputname.text, this.inputinfo.text, this.inputQQ.text, new HttpCommand.success (this.resultCallBack));
 		}
 	}
 
