@@ -10,4 +10,9 @@ public class ManorBuildingServlet : MonoBehaviour
 	// true while a building from the build menu is still being placed
 	public bool newBuilding;
 	public UnitServlet unitServlet;
+
+	// the time left of a construction, upgrade or research runs down; BuildingTag shows it
+	void Update () {
+		building.expiredTime -= Time.deltaTime;
+	}
 }
