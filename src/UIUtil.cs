@@ -45,7 +45,7 @@ public class UIUtil {
 			UIEventListener.Get(GameRoot.uibg).onClick = onBackgroundClick;
 		}
 		string typeName = componentName != null ? componentName : prefabName;
-		foreach (MonoBehaviour mb in ui.GetComponentsInChildren<MonoBehaviour>()) {
+		foreach (MonoBehaviour mb in ui.GetComponentsInChildren<MonoBehaviour>(true)) {
 			if (mb.GetType().Name == typeName) {
 				return mb;
 			}

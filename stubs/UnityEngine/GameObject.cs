@@ -73,17 +73,17 @@ namespace UnityEngine {
 			return found;
 		}
 
-		public T[] GetComponentsInChildren<T>() where T : Component {
+		public T[] GetComponentsInChildren<T>(bool includeInactive = false) where T : Component {
 			List<T> found = new List<T>();
-			collect(found);
+			collect(found, includeInactive);
 			return found.ToArray();
 		}
 
-		void collect<T>(List<T> found) where T : Component {
-			if (!activeInHierarchy) return;
+		void collect<T>(List<T> found, bool includeInactive) where T : Component {
+			if (!includeInactive && !activeInHierarchy) return;
 			foreach (Component c in components)
 				if (c is T) found.Add((T)c);
-			foreach (Transform child in t.children) child.gameObject.collect(found);
+			foreach (Transform child in t.children) child.gameObject.collect(found, includeInactive);
 		}
 
 		public T AddComponent<T>() where T : Component {
