@@ -17,7 +17,7 @@ public class GalaxyUI : FVUI {
 	}
     public void onReturnClick()
     {
-        
+        UIUtil.removeUI(gameObject, ManorManager.getInstance().universe.showManor);
     }
     public void init()
     {

@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// The galaxy view of the manor, seen through the main camera. status is 0 in the galaxy view and
-/// STATUS_STELLAR while a star system is shown.
+/// The galaxy view of the manor, seen through the main camera. status is STATUS_STELLAR while a star
+/// system is shown, else 0.
 /// </summary>
 public class Universe : MonoBehaviour {
 
@@ -13,6 +13,7 @@ public class Universe : MonoBehaviour {
 
 	public int status;
 	public Transform cameraTr;
+	private Vector3 manorCameraPosition;
 
 	public static Universe getInstance() {
 		return instance;
@@ -21,6 +22,7 @@ public class Universe : MonoBehaviour {
 	void Awake () {
 		instance = this;
 		cameraTr = GameRoot.mainCamera.transform;
+		manorCameraPosition = cameraTr.position;
 	}
 
 	void OnDestroy () {
@@ -43,6 +45,12 @@ public class Universe : MonoBehaviour {
 
 	public void jumpSolar(Solar solar) {
 		SolarAction.jumpSolar(solar.getStringId(), jumpSolarCallback);
+	}
+
+	// Leaves the galaxy: the camera looks at the manor again.
+	public void showManor() {
+		status = 0;
+		cameraTr.position = manorCameraPosition;
 	}
 
 	// Shows the system the player has jumped to, found on the galaxy laid out under this object.
