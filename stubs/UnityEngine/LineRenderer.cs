@@ -1,9 +1,10 @@
 // Stand-in for the Unity engine: LineRenderer, keeping its points and widths (nothing is drawn).
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("Game.Tests")]
 namespace UnityEngine {
 	public sealed class LineRenderer : Renderer {
 		// Never changed in place, so copies of this renderer may share it.
 		Vector3[] positions = { Vector3.zero, Vector3.forward };
-		float startWidth = 1, endWidth = 1;
+		internal float startWidth = 1, endWidth = 1;
 		public bool useWorldSpace { get; set; } = true;
 		public void SetPosition(int index, Vector3 position) {
 			Vector3[] p = (Vector3[])positions.Clone();
