@@ -64,6 +64,7 @@ public static class TestGame
 		if (server != null)
 			server.Stop();
 		server = null;
+		EngineLoop.dataPath = AppContext.BaseDirectory;
 		EngineLoop.Reset();
 		if (root != null && Directory.Exists(root))
 			Directory.Delete(root, true);

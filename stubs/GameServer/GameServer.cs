@@ -76,20 +76,32 @@ public class GameServer
 			{
 				return;
 			}
-			string body = new StreamReader(ctx.Request.InputStream, Encoding.UTF8).ReadToEnd();
-			byte[] reply;
 			try
 			{
-				reply = answer(ctx.Request.Url.AbsolutePath.Trim('/'), body);
+				respond(ctx);
 			}
-			catch (Exception e)
+			catch (Exception)
 			{
-				reply = error(1, "bad data", e.Message);
+				// the client went away, or Stop closed the listener meanwhile
 			}
-			ctx.Response.ContentType = reply[0] == 'c' ? "text/plain" : "application/x-amf";
-			ctx.Response.OutputStream.Write(reply, 0, reply.Length);
-			ctx.Response.Close();
 		}
+	}
+
+	private void respond(HttpListenerContext ctx)
+	{
+		string body = new StreamReader(ctx.Request.InputStream, Encoding.UTF8).ReadToEnd();
+		byte[] reply;
+		try
+		{
+			reply = answer(ctx.Request.Url.AbsolutePath.Trim('/'), body);
+		}
+		catch (Exception e)
+		{
+			reply = error(1, "bad data", e.Message);
+		}
+		ctx.Response.ContentType = reply[0] == 'c' ? "text/plain" : "application/x-amf";
+		ctx.Response.OutputStream.Write(reply, 0, reply.Length);
+		ctx.Response.Close();
 	}
 
 	private byte[] answer(string path, string body)
