@@ -20,8 +20,11 @@ namespace UnityEngine {
 				return loaded;
 			}
 		}
-		// Forgets unsaved changes; the file is read again when next needed.
-		internal static void Reload() { loaded = null; }
+		// A restart: what was set is written, as Unity does when the game quits; the file is read again when next needed.
+		internal static void Reload() {
+			if (loaded != null) Save();
+			loaded = null;
+		}
 
 		public static string GetString(string key) { return prefs.TryGetValue(key, out object v) && v is string s ? s : ""; }
 		public static void SetString(string key, string value) { prefs[key] = value; }
