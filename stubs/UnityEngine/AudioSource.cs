@@ -1,7 +1,10 @@
 // Stand-in for the Unity engine: AudioSource, keeping what it was told (nothing is heard).
+using System.Runtime.CompilerServices;
+
+[assembly: InternalsVisibleTo("Game.Tests")]
 namespace UnityEngine {
 	public sealed class AudioSource : Behaviour {
-		bool playing;
+		internal bool playing;
 		public AudioClip clip { get; set; }
 		public float volume { get; set; } = 1;
 		public float time { get; set; }
