@@ -25,5 +25,7 @@ public class Program
 			if (wait > 0)
 				Thread.Sleep(wait);
 		}
+		// as Unity does when the game quits
+		PlayerPrefs.Save();
 	}
 }

@@ -1,5 +1,4 @@
 // Stand-in for the Unity engine: LineRenderer, keeping its points and widths (nothing is drawn).
-[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("Game.Tests")]
 namespace UnityEngine {
 	public sealed class LineRenderer : Renderer {
 		// Never changed in place, so copies of this renderer may share it.
