@@ -4,6 +4,7 @@ namespace UnityEngine {
 		public string name { get; set; }
 		public float speed { get; set; } = 1;
 		internal bool playing;
+		internal float start;
 		internal AnimationClip clip;
 		internal AnimationState(string name) {
 			this.name = name;

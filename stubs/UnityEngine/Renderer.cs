@@ -2,7 +2,7 @@
 namespace UnityEngine {
 	public class Renderer : Component {
 		// Never changed in place, so copies of this renderer may share it.
-		Material[] shared = new Material[0];
+		internal Material[] shared = new Material[0];
 
 		public Material material {
 			get { Material[] m = materials; return m.Length > 0 ? m[0] : null; }

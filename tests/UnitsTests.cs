@@ -1,0 +1,144 @@
+using System;
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+public class UnitsTests : IDisposable
+{
+	public void Dispose()
+	{
+		TestGame.stop();
+	}
+
+	static UnitServlet unit(string prefab)
+	{
+		return ResourceManager.createGameObjectFromPrefab(prefab).GetComponent<UnitServlet>();
+	}
+
+	static string playing(UnitServlet u)
+	{
+		return u.m_animation.Cast<AnimationState>().Select(s => s.name).FirstOrDefault(u.m_animation.IsPlaying);
+	}
+
+	static T prop<T>(Renderer r, string name)
+	{
+		return (T)r.shared[0].properties[name];
+	}
+
+	[Fact]
+	public void unitPosesTintsStacksMaterialsAndBuilds()
+	{
+		TestGame.start();
+		UnitServlet u = unit("ZSpineCrawler");
+		Renderer r = u.m_model.GetComponent<Renderer>();
+		u.playPose();
+		TestGame.frames(1);
+		Assert.Equal("idle", playing(u));
+		TestGame.frames(25);
+		Assert.Equal("attack", playing(u));
+		TestGame.frames(40);
+		Assert.Null(playing(u));
+		TestGame.frames(45);
+		Assert.Equal("attack", playing(u));
+
+		u.changeColor(0xFF8000);
+		Material[] org = r.materials;
+		Assert.All(org, m => Assert.True((Color)m.properties["_NewColor"] == new Color(1, 128 / 255f, 0)));
+		u.setUnitColor(5);
+		Assert.Equal(new[] { null, null, "RedMechMaterial" }, r.shared.Select(m => m.name));
+		u.addMaterial(null);
+		Assert.Equal(org, r.shared);
+
+		u.startBuildingAnimation(2, 3);
+		TestGame.frames(11);
+		Assert.Equal(0.5f, prop<float>(r, "_Phase"), 3);
+		TestGame.frames(55);
+		Assert.Equal(1f, prop<float>(r, "_Phase"));
+		Assert.True(prop<Color>(r, "_Color") == new Color(0.5f, 0.75f, 1));
+		TestGame.frames(10);
+		Assert.InRange(prop<float>(r, "_Phase"), 0.1f, 0.9f);
+		TestGame.frames(10);
+		Assert.Equal(0f, prop<float>(r, "_Phase"));
+		Assert.Equal(0, u.buildingAnimationStep);
+
+		Transform cam = GameRoot.mainCamera.transform;
+		u.transform.position = cam.position + cam.forward * 10;
+		Assert.True(((Vector3)u.getPositionOnUI()).magnitude < 0.01f);
+	}
+
+	[Theory]
+	[InlineData("Xiniu", "idle")]
+	[InlineData("Zhuiliezhe", "idle")]
+	[InlineData("Zibaobing", "attack")]
+	public void attackersIgnoreIdleWhileAttacking(string prefab, string after)
+	{
+		TestGame.start();
+		UnitServlet u = unit(prefab);
+		u.unitActionAttack();
+		u.unitActionIdle();
+		Assert.Equal("attack", playing(u));
+		TestGame.frames(30);
+		Assert.Equal(after, playing(u));
+		u.stopAnimation();
+		u.unitActionIdle();
+		Assert.Equal("idle", playing(u));
+	}
+
+	[Theory]
+	[InlineData("idle,attack", "idle attack idle")]
+	[InlineData("idle", "idle idle idle")]
+	public void nextPoseWrapsAndSkipsMissingClips(string clips, string poses)
+	{
+		TestGame.start();
+		UnitServlet u = unit("ZSpineCrawler");
+		u.m_animation.clips = clips.Split(',');
+		u.playPose();
+		string seen = null;
+		for (int i = 0; i < 3; i++) {
+			TestGame.frames(i == 0 ? 10 : 100);
+			seen = seen == null ? playing(u) : seen + " " + playing(u);
+		}
+		Assert.Equal(poses, seen);
+	}
+
+	[Fact]
+	public void scaleIsAbsoluteAndTheMaterialSnapshotIsShared()
+	{
+		TestGame.start();
+		UnitServlet u = unit("ZSpineCrawler");
+		Vector3 scale = u.m_model.transform.localScale;
+		u.changeScale(2);
+		u.changeScale(3);
+		Assert.Equal(scale * 3, u.m_model.transform.localScale);
+		Assert.Equal(6f, u.radius);
+
+		Renderer r = u.m_model.GetComponent<Renderer>();
+		Material[] org = r.materials;
+		u.changeBuildingMaterial(true);
+		Assert.Single(r.shared.Distinct());
+		u.addMaterial(null);
+		Assert.Equal(org, r.shared);
+		u.addRedMaterial(true);
+		u.addOrangeMaterial(true);
+		Assert.Equal(4, r.shared.Length);
+		u.changeMaterial(null);
+		Assert.Equal(org, r.shared);
+	}
+
+	[Fact]
+	public void openEndedBuildWaitsForCompleteBuildAnimation()
+	{
+		TestGame.start();
+		UnitServlet u = unit("ZSpineCrawler");
+		Renderer r = u.m_model.GetComponent<Renderer>();
+		u.startBuildingAnimation(1, -1);
+		TestGame.frames(100);
+		Assert.Equal(1f, prop<float>(r, "_Phase"));
+		Assert.True(prop<Color>(r, "_Color") == new Color(0, 1, 1));
+		u.completeBuildAnimation();
+		TestGame.frames(5);
+		Assert.Equal(0.5f, prop<Color>(r, "_Color").r, 3);
+		TestGame.frames(20);
+		Assert.Equal(0, u.buildingAnimationStep);
+	}
+}
