@@ -141,4 +141,69 @@ public class UnitsTests : IDisposable
 		TestGame.frames(20);
 		Assert.Equal(0, u.buildingAnimationStep);
 	}
+
+	static Mech yemao()
+	{
+		return new Mech { name = "Yemao", generation = 1, accessoryList = new[] { new Accessory { config = new AccessoryConfig { type = 0, prefab = "Yemao" } } } };
+	}
+
+	static ChestDepot chest(Material79 plan, params Mech[] mechs)
+	{
+		ChestDepot depot = ResourceManager.createGameObjectFromPrefab("ChestDepot").GetComponent<ChestDepot>();
+		plan.config = new MaterialConfig { name = "Plan", type = 1, prefab = "Yemao" };
+		LootResult loot = new LootResult { materialLootResult = new[] { plan }, mechLootResult = mechs };
+		depot.reset(true, new Result { objects = new object[] { loot } });
+		return depot;
+	}
+
+	static int active<T>() where T : Component
+	{
+		return EngineLoop.objects.Count(g => g.activeInHierarchy && g.GetComponent<T>() != null);
+	}
+
+	[Fact]
+	public void chestShowChargesBurstsAndShowsEachLoot()
+	{
+		TestGame.start();
+		ChestDepot depot = chest(new Material79 { count = 6, critMultiple = 3 }, yemao());
+		ShowChestUI ui = depot.showChestUI;
+		TestGame.frames(20);
+		Assert.Equal(1 + 7 / 3f, depot.pointLight.intensity, 2);
+		Assert.Equal(1 + 5 / 3f, depot.rotation.animation["Rotate360"].speed, 2);
+		TestGame.frames(50);
+		Assert.Equal(7, active<BlueprintFrame>());
+		for (int i = 0; i < 2; i++) {
+			TestGame.runUntil(() => ui.clickWait.gameObject.activeSelf);
+			if (ui.mechName.text == "Yemao") {
+				Assert.Equal(StringConstants.BUILDED_COMPLELET, ui.mechAmount.text);
+				Assert.False(ui.critical.gameObject.activeSelf);
+				Assert.Equal(2, active<Yemao>());
+				Assert.True(depot.mechBuild.isPlaying);
+			} else {
+				Assert.Equal("[00ffff]Plan[-]", ui.mechName.text);
+				Assert.Equal("×6", ui.mechAmount.text);
+				Assert.True(ui.critical.gameObject.activeSelf);
+			}
+			UserInput.click(ui.gameObject);
+			TestGame.frames(1);
+			Assert.False(ui.clickWait.gameObject.activeSelf);
+		}
+		TestGame.runUntil(() => depot.showOver);
+		Assert.False(ui.mechBack.gameObject.activeSelf);
+	}
+
+	[Fact]
+	public void chestPartsCountInTiersAndCritAfterTheBase()
+	{
+		TestGame.start();
+		ShowChestUI ui = chest(new Material79 { count = 20, critMultiple = 4 }).showChestUI;
+		TestGame.runUntil(() => ui.mechAmount.text == "×5");
+		Assert.False(ui.critical.gameObject.activeSelf);
+		TestGame.runUntil(() => ui.mechAmount.text == "×6");
+		Assert.True(ui.critical.gameObject.activeSelf);
+		foreach (var (n, color, size) in new[] { (9, Color.green, 35), (10, new Color(1, 0.5f, 0), 43), (19, new Color(1, 0.5f, 0), 43), (20, Color.yellow, 55) }) {
+			TestGame.runUntil(() => ui.mechAmount.text == "×" + n);
+			Assert.Equal((color, size), (ui.mechAmount.color, ui.mechAmount.fontSize));
+		}
+	}
 }
