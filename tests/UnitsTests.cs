@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -205,5 +206,48 @@ public class UnitsTests : IDisposable
 			TestGame.runUntil(() => ui.mechAmount.text == "×" + n);
 			Assert.Equal((color, size), (ui.mechAmount.color, ui.mechAmount.fontSize));
 		}
+	}
+
+	[Fact]
+	public void superMechInfoPlacesLabelsAndSelectsAPart()
+	{
+		TestGame.start();
+		ManorManager.getInstance().openMechDepot();
+		string[] parts = { "AC_MMB_SUPER_MECH", "AC_WEAPON_SUPER_MECH_CANNON", "AC_WEAPON_SUPER_MECH_MISSILE", "AC_WEAPON_SUPER_MECH_DRONE_LEFT", "AC_WEAPON_SUPER_MECH_DRONE_RIGHT" };
+		Accessory[] accs = parts.Select((l, i) => new Accessory { level = i, config = new AccessoryConfig { label = l, type = i, name = "P" + i } }).ToArray();
+		UnitServlet[] models = accs.Select(a => unit("Yemao_1")).ToArray();
+		for (int i = 0; i < 5; i++)
+			MechDepot.instance.accessoryModels[accs[i]] = new List<UnitServlet> { models[i] };
+		WeaponInfo weapon = UIUtil.createComponentUI("WeaponInfo") as WeaponInfo;
+		weapon.GetComponent<UIWidget>().alpha = 0;
+		SuperMechInfo info = UIUtil.createComponentUI("SuperMechInfo") as SuperMechInfo;
+		info.init(new Mech { name = "Titan", accessoryList = accs });
+		TestGame.frames(1);
+		SuperMechLabel[] labels = info.GetComponentsInChildren<SuperMechLabel>();
+		Assert.Equal(new double[] { 338, -338, 338, 390, -338 }, labels.Select(l => Math.Round(l.transform.localPosition.x)));
+		Assert.Equal(new double[] { -170, -170, 170, 0, 170 }, labels.Select(l => Math.Round(l.transform.localPosition.y)));
+		Assert.Equal(1.2f, labels[0].back.transform.localScale.x);
+		Assert.Equal("Lv.1", labels[1].level.text);
+
+		UserInput.tap(labels[1].gameObject);
+		TestGame.frames(1);
+		Assert.Equal((1f, "[ffffff]P1[-]"), (weapon.GetComponent<UIWidget>().alpha, weapon.nameLabel.text));
+		Assert.Equal((false, 0f), (info.opened, info.GetComponent<UIWidget>().alpha));
+		Assert.Equal("idle", playing(models[1]));
+		Assert.Equal(new Vector3(5.5f, 12, -16), MechDepot.instance.viewSuperMechPosition);
+		UserInput.tap(labels[0].gameObject);
+		Assert.Equal("[ffffff]P1[-]", weapon.nameLabel.text);
+
+		info.open();
+		UserInput.tap(labels[0].gameObject);
+		TestGame.frames(1);
+		Assert.Equal("Titan", weapon.nameLabel.text);
+		Assert.Equal("stand", playing(models[1]));
+		Assert.Equal("idle", playing(models[0]));
+
+		UserInput.click(info.transform.Find("Back").gameObject);
+		TestGame.frames(1);
+		Assert.True(info == null && WeaponInfo.instance == null);
+		Assert.NotNull(MechDepot.instance);
 	}
 }
