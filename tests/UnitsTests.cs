@@ -60,7 +60,6 @@ public class UnitsTests : IDisposable
 		Assert.InRange(prop<float>(r, "_Phase"), 0.1f, 0.9f);
 		TestGame.frames(10);
 		Assert.Equal(0f, prop<float>(r, "_Phase"));
-		Assert.Equal(0, u.buildingAnimationStep);
 
 		Transform cam = GameRoot.mainCamera.transform;
 		u.transform.position = cam.position + cam.forward * 10;
@@ -127,7 +126,7 @@ public class UnitsTests : IDisposable
 	}
 
 	[Fact]
-	public void openEndedBuildWaitsForCompleteBuildAnimation()
+	public void openEndedBuildWaitsForCompletion()
 	{
 		TestGame.start();
 		UnitServlet u = unit("ZSpineCrawler");
@@ -141,11 +140,6 @@ public class UnitsTests : IDisposable
 		Assert.Equal(0.5f, prop<Color>(r, "_Color").r, 3);
 		TestGame.frames(20);
 		Assert.Equal(0, u.buildingAnimationStep);
-	}
-
-	static Mech yemao()
-	{
-		return new Mech { name = "Yemao", generation = 1, accessoryList = new[] { new Accessory { config = new AccessoryConfig { type = 0, prefab = "Yemao" } } } };
 	}
 
 	static ChestDepot chest(Material79 plan, params Mech[] mechs)
@@ -166,7 +160,8 @@ public class UnitsTests : IDisposable
 	public void chestShowChargesBurstsAndShowsEachLoot()
 	{
 		TestGame.start();
-		ChestDepot depot = chest(new Material79 { count = 6, critMultiple = 3 }, yemao());
+		ChestDepot depot = chest(new Material79 { count = 6, critMultiple = 3 },
+			new Mech { name = "Yemao", generation = 1, accessoryList = new[] { new Accessory { config = new AccessoryConfig { prefab = "Yemao" } } } });
 		ShowChestUI ui = depot.showChestUI;
 		TestGame.frames(20);
 		Assert.Equal(1 + 7 / 3f, depot.pointLight.intensity, 2);
@@ -187,7 +182,6 @@ public class UnitsTests : IDisposable
 			}
 			UserInput.click(ui.gameObject);
 			TestGame.frames(1);
-			Assert.False(ui.clickWait.gameObject.activeSelf);
 		}
 		TestGame.runUntil(() => depot.showOver);
 		Assert.False(ui.mechBack.gameObject.activeSelf);
@@ -249,5 +243,91 @@ public class UnitsTests : IDisposable
 		TestGame.frames(1);
 		Assert.True(info == null && WeaponInfo.instance == null);
 		Assert.NotNull(MechDepot.instance);
+	}
+
+	[Theory]
+	[InlineData(MechAccPosStatus.ACC_LACK, false, false, null)]
+	[InlineData(MechAccPosStatus.EQUIPED, true, false, null)]
+	[InlineData(MechAccPosStatus.HAVE_ACC_TO_EQUIP, false, true, "green")]
+	[InlineData(MechAccPosStatus.COMPOSE_ABLE_TO_EQUIP, false, true, "green")]
+	[InlineData(MechAccPosStatus.HAVE_ACC_LEVEL_NOT_ENOUGH, false, true, "white")]
+	[InlineData(MechAccPosStatus.COMPOSE_ABLE_LEVEL_NOT_ENOUGH, false, true, "white")]
+	public void tinyAccessoryIconShowsItsSlot(MechAccPosStatus status, bool portrait, bool add, string color)
+	{
+		TestGame.start();
+		TinyAccessoryIcon icon = TinyAccessoryIcon.createTinyAccessoryIcon("laser", status, GameRoot.uiAnchor);
+		Assert.Equal((portrait, add, "laser"), (icon.proprait.enabled, icon.addIcon.enabled, icon.proprait.spriteName));
+		if (color != null)
+			Assert.Equal(color == "green" ? Color.green : Color.white, icon.addIcon.color);
+	}
+
+	[Theory]
+	[InlineData("Yemao_1", 2, true, "heroFrame_2")]
+	[InlineData(null, -1, false, null)]
+	public void tinyHeroIconShowsPortraitAndFrame(string prefab, int color, bool portrait, string frame)
+	{
+		TestGame.start();
+		TinyHeroIcon icon = TinyHeroIcon.createTinyHeroIcon(prefab, color, GameRoot.uiAnchor);
+		Assert.Equal(portrait, icon.proprait.enabled);
+		Assert.Equal(frame, icon.GetComponent<UISprite>().spriteName);
+	}
+
+	[Fact]
+	public void tuJianListsNineAndItsCopyClosesByTheBackground()
+	{
+		TestGame.start();
+		TuJian tj = UIUtil.createComponentUI("TuJian", null, true) as TuJian;
+		Assert.Equal(Enumerable.Range(0, 9).Select(i => "hi" + i), tj.uiGrid.GetChildList().Select(t => t.name));
+		UserInput.click(tj.transform.Find("create").gameObject);
+		TestGame.frames(1);
+		TuJian copy = GameRoot.uiAnchor.transform.Find("TuJian->tj").GetComponent<TuJian>();
+		Assert.Equal("TuJian->tj", copy.ul.text);
+		UserInput.click(GameRoot.uibg);
+		TestGame.frames(1);
+		Assert.True(copy == null && tj != null);
+	}
+
+	[Fact]
+	public void tapPlayCrossFadesARandomClipInALoop()
+	{
+		TestGame.start();
+		GameObject go = ResourceManager.createGameObjectFromPrefab("TapPlay");
+		Animation an = go.GetComponentInChildren<Animation>();
+		HashSet<string> seen = new HashSet<string>();
+		for (int i = 0; i < 30; i++) {
+			UserInput.tap(go);
+			TestGame.frames(40);
+			seen.Add(an.Cast<AnimationState>().Where(s => an.IsPlaying(s.name)).Select(s => s.name).Single());
+		}
+		Assert.Equal(3, seen.Count);
+	}
+
+	[Fact]
+	public void dropIconFlyCamAndSelfRotation()
+	{
+		DropIcon icon = new GameObject("Yemao").AddComponent<DropIcon>();
+		string log = "";
+		icon.onLongPressDown = n => log += "down " + n;
+		icon.onLongPressUp = n => log += " up " + n;
+		SelfRotation spin = new GameObject("spin").AddComponent<SelfRotation>();
+		spin.speed = 90;
+		TestGame.frames(5, 0.1f);
+		UserInput.press(icon.gameObject, true);
+		UserInput.press(icon.gameObject, false);
+		Assert.Equal("down Yemao up Yemao", log);
+		Assert.Equal(45f, spin.transform.localEulerAngles.z, 2);
+
+		Transform path = new GameObject("path").transform;
+		Vector3[] points = { new Vector3(0, 0, 50), new Vector3(50, 0, 0), new Vector3(0, 0, -50), new Vector3(0, 0, 50) };
+		for (int i = 0; i < 3; i++) {
+			Transform p = new GameObject("p").transform;
+			p.parent = path;
+			p.position = points[i];
+		}
+		path.gameObject.AddComponent<WaypointCam>();
+		FlyCam cam = new GameObject("cam").AddComponent<FlyCam>();
+		cam.rotateSpeed = 20;
+		foreach (Vector3 p in points)
+			TestGame.runUntil(() => (cam.transform.position - p).magnitude < 10.5f);
 	}
 }

@@ -68,15 +68,16 @@ public class GameServer
 		while (listener.IsListening)
 		{
 			HttpListenerContext ctx;
+			string body;
 			try
 			{
 				ctx = listener.GetContext();
+				body = new StreamReader(ctx.Request.InputStream, Encoding.UTF8).ReadToEnd();
 			}
 			catch (Exception)
 			{
 				return;
 			}
-			string body = new StreamReader(ctx.Request.InputStream, Encoding.UTF8).ReadToEnd();
 			byte[] reply;
 			try
 			{
@@ -86,9 +87,9 @@ public class GameServer
 			{
 				reply = error(1, "bad data", e.Message);
 			}
-			ctx.Response.ContentType = reply[0] == 'c' ? "text/plain" : "application/x-amf";
 			try
 			{
+				ctx.Response.ContentType = reply[0] == 'c' ? "text/plain" : "application/x-amf";
 				ctx.Response.OutputStream.Write(reply, 0, reply.Length);
 				ctx.Response.Close();
 			}

@@ -105,6 +105,8 @@ namespace UnityEngine {
 
 		internal void destroyTree() {
 			foreach (Transform child in t.children.ToArray()) child.gameObject.destroyTree();
+			// As in Unity, every script is disabled before any component goes.
+			foreach (Component c in components.ToArray()) if (c is MonoBehaviour) ((MonoBehaviour)c).deactivate();
 			foreach (Component c in components.ToArray()) c.destroyComponent();
 			t.destroyed = true;
 			destroyed = true;
