@@ -1,7 +1,4 @@
 // Stand-in for the Unity engine: AudioSource, keeping what it was told (nothing is heard).
-using System.Runtime.CompilerServices;
-
-[assembly: InternalsVisibleTo("Game.Tests")]
 namespace UnityEngine {
 	public sealed class AudioSource : Behaviour {
 		internal bool playing;
