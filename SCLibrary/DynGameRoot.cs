@@ -6,6 +6,7 @@ using Object = UnityEngine.Object;
 public class DynGameRoot {
 
 	internal const String MANOR_SCENE = "Manor";
+	internal const String BATTLE_SCENE = "Battle";
 
 	public static int ClientMode;
 	public static bool isMoney;
@@ -56,6 +57,8 @@ public class DynGameRoot {
 		if (sn == MANOR_SCENE) {
 			sceneRoot.AddComponent<ManorManager>();
 			manorAgain = gameManager.manorChangeFunc != null;
+		} else if (sn == BATTLE_SCENE) {
+			sceneRoot.AddComponent<DynBattleManager>();
 		}
 		currSceneName = sn;
 		loadingScene = false;
