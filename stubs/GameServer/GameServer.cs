@@ -86,9 +86,17 @@ public class GameServer
 			{
 				reply = error(1, "bad data", e.Message);
 			}
-			ctx.Response.ContentType = reply[0] == 'c' ? "text/plain" : "application/x-amf";
-			ctx.Response.OutputStream.Write(reply, 0, reply.Length);
-			ctx.Response.Close();
+			try
+			{
+				ctx.Response.ContentType = reply[0] == 'c' ? "text/plain" : "application/x-amf";
+				ctx.Response.OutputStream.Write(reply, 0, reply.Length);
+				ctx.Response.Close();
+			}
+			catch (ObjectDisposedException)
+			{
+				// stopped while answering
+				return;
+			}
 		}
 	}
 
