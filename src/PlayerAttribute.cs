@@ -1,33 +1,10 @@
 /// <summary>
-/// Index into StringConstants.PLAYER_ATTRIBUTE_NAME; keep the two in the same order.
+/// Index into StringConstants.PLAYER_ATTRIBUTE_NAME; only the indexes the code names have a name here.
 /// </summary>
 public enum PlayerAttribute
 {
 	LEVEL,
-	EXP,
-	MILITARY_RANK,
-	HONOR,
-	TOTAL_HONOR,
-	POTENTIAL,
-	GOLD,
-	ACTION,
-	VIP_LEVEL,
-	DIAMOND,
-	MONTH_CARD,
-	WEEK_CARD,
-	RAID_TICKET,
-	CRYSTAL,
-	GAS,
-	ARENA_COIN,
-	EXPEDITION_COIN,
-	LOOT_COIN,
-	SOLDIER_TECH_POINT,
-	MECH_TECH_POINT,
-	BUILDING_TECH_POINT,
-	LOOT_CHANCE,
-	ALLIANCE_COIN,
-	SHIP_ION_CANNON,
-	HELLFIRE,
-	SHIP_HEAL_RADIUS,
-	STAR_WAR_COIN
+	GOLD = 6,
+	CRYSTAL = 13,
+	GAS = 14
 }

@@ -4,7 +4,6 @@ using System.IO;
 
 namespace UnityEngine {
 	public sealed class Application {
-		public static string dataPath { get { return EngineLoop.dataPath; } }
 		public static string persistentDataPath { get { return EngineLoop.persistentDataPath; } }
 		public static string streamingAssetsPath { get { return Path.Combine(AppContext.BaseDirectory, "StreamingAssets"); } }
 	}

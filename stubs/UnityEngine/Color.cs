@@ -17,6 +17,5 @@ namespace UnityEngine {
 		}
 		public static bool operator !=(Color lhs, Color rhs) { return !(lhs == rhs); }
 		public override bool Equals(object other) { return other is Color c && r.Equals(c.r) && g.Equals(c.g) && b.Equals(c.b) && a.Equals(c.a); }
-		public override int GetHashCode() { return System.HashCode.Combine(r, g, b, a); }
 	}
 }

@@ -13,9 +13,7 @@ namespace UnityEngine {
 		static readonly Dictionary<string, Object> cache = new Dictionary<string, Object>();
 		static readonly Dictionary<string, Type> types = new Dictionary<string, Type>();
 
-		public static Object Load(string path) { return Load(path, typeof(Object)); }
-
-		public static Object Load(string path, Type systemTypeInstance) {
+		public static Object Load(string path) {
 			foreach (string ext in extensions) {
 				string file = Path.Combine(EngineLoop.dataPath, "Resources", path + ext);
 				Object asset;
@@ -23,7 +21,7 @@ namespace UnityEngine {
 					if (!File.Exists(file)) continue;
 					cache[file] = asset = read(file, ext);
 				}
-				if (systemTypeInstance.IsInstanceOfType(asset)) return asset;
+				return asset;
 			}
 			return null;
 		}

@@ -4,11 +4,7 @@ using UnityEngine;
 
 public class UIGrid : UIWidgetContainer
 {
-	public enum Arrangement { Horizontal, Vertical }
-
-	public Arrangement arrangement;
 	public float cellWidth = 200f;
-	public float cellHeight = 200f;
 
 	bool reposition;
 
@@ -50,10 +46,7 @@ public class UIGrid : UIWidgetContainer
 		List<Transform> list = GetChildList ();
 		for (int i = 0; i < list.Count; i++) {
 			float depth = list [i].localPosition.z;
-			if (arrangement == Arrangement.Horizontal)
-				list [i].localPosition = new Vector3 (cellWidth * i, 0f, depth);
-			else
-				list [i].localPosition = new Vector3 (0f, -cellHeight * i, depth);
+			list [i].localPosition = new Vector3 (cellWidth * i, 0f, depth);
 		}
 	}
 }

@@ -4,8 +4,6 @@ using System.Collections.Generic;
 
 public class UIProgressBar : UIWidgetContainer
 {
-	public static UIProgressBar current;
-
 	public List<EventDelegate> onChange = new List<EventDelegate> ();
 
 	float mValue = 1f;
@@ -17,14 +15,7 @@ public class UIProgressBar : UIWidgetContainer
 			if (mValue == v)
 				return;
 			mValue = v;
-			if (current == null) {
-				current = this;
-				try {
-					EventDelegate.execute (onChange);
-				} finally {
-					current = null;
-				}
-			}
+			EventDelegate.execute (onChange);
 		}
 	}
 }
