@@ -1,10 +1,16 @@
 /// <summary>
-/// The battle controller would be the instance while its scene is entered; no battle scene is
-/// written, so getInstance is null, as it is outside a battle.
+/// The battle controller sets itself with setInstance when its scene is entered and null when it
+/// is left, so getInstance is null outside a battle.
 /// </summary>
 public class BattleManager {
 
+	private static IBattleManager current;
+
 	public static IBattleManager getInstance() {
-		return null;
+		return current;
+	}
+
+	public static void setInstance(IBattleManager battleManager) {
+		current = battleManager;
 	}
 }
