@@ -1,24 +1,17 @@
 using System;
-using System.IO;
 using UnityEngine;
 using Xunit;
 
 // Defence list, defence entrance, campaign icons on the map and the battle result, opened as their openers would.
 public class CampaignTests : IDisposable
 {
-	private readonly TextWriter console = Console.Out;
-	private readonly StringWriter log = new StringWriter();
-
 	public CampaignTests()
 	{
 		TestGame.start("data/campaign.json");
-		// what the game sends is logged by the server stand-in
-		Console.SetOut(TextWriter.Synchronized(log));
 	}
 
 	public void Dispose()
 	{
-		Console.SetOut(console);
 		TestGame.stop();
 	}
 
@@ -61,7 +54,7 @@ public class CampaignTests : IDisposable
 
 		UserInput.click(buttons[0].gameObject);
 		TestGame.runUntil(() => find<GameLevelUI>() != null);
-		Assert.Contains("action=viewCampaign&label=def_viking", log.ToString());
+		Assert.Contains("action=viewCampaign&label=def_viking", TestGame.log.ToString());
 		Assert.Equal("Viking Outpost", find<GameLevelUI>().nameLabel.text);
 		Assert.NotNull(GameManager.getInstance().manorChangeFunc);
 
@@ -84,7 +77,7 @@ public class CampaignTests : IDisposable
 		TestGame.frames(10);
 		UILabel shown = GameRoot.tipRoot.GetComponentInChildren<UILabel>();
 		Assert.Equal(tip, shown != null && shown.text == StringConstants.DEFEND_CHALLAGE_TIME_OUT);
-		Assert.DoesNotContain("viewCampaign", log.ToString());
+		Assert.DoesNotContain("viewCampaign", TestGame.log.ToString());
 		Assert.Null(find<GameLevelUI>());
 	}
 
@@ -151,7 +144,7 @@ public class CampaignTests : IDisposable
 		UserInput.tap(unit);
 		TestGame.frames(10);
 		TestGame.runUntil(() => !opens || find<GameLevelUI>() != null);
-		Assert.Equal(opens, log.ToString().Contains("action=viewCampaign&label=cpg_ridge"));
+		Assert.Equal(opens, TestGame.log.ToString().Contains("action=viewCampaign&label=cpg_ridge"));
 		Assert.Equal(opens ? unit.transform.position - cam.forward * 30 : before, cam.position);
 		Assert.Equal(opens ? "Ridge Assault" : null, opens ? find<GameLevelUI>().nameLabel.text : null);
 	}

@@ -1,24 +1,17 @@
 using System;
-using System.IO;
 using UnityEngine;
 using Xunit;
 
 // Decompose, gift code, alliance creation and player creation screens, opened as their openers would.
 public class ScreensTests : IDisposable
 {
-	private readonly TextWriter console = Console.Out;
-	private readonly StringWriter log = new StringWriter();
-
 	public ScreensTests()
 	{
 		TestGame.start("data/screens.json");
-		// what the game sends is logged by its server link
-		Console.SetOut(TextWriter.Synchronized(log));
 	}
 
 	public void Dispose()
 	{
-		Console.SetOut(console);
 		TestGame.stop();
 	}
 
@@ -74,7 +67,7 @@ public class ScreensTests : IDisposable
 		Assert.Equal(selected(12), ui.countLabel.text);
 		click(ui, "quedingbutton");
 		TestGame.runUntil(() => ui == null && package.itemGrid.transform.childCount == 2);
-		Assert.Contains(sent, log.ToString());
+		Assert.Contains(sent, TestGame.log.ToString());
 		Assert.Equal(new[] { StringConstants.getMechNameColor(1) + "Laser+1[-]X2", "CrystalX3" }, texts(package.itemGrid));
 		Assert.False(GameRoot.uibg.activeSelf);
 	}
@@ -145,7 +138,7 @@ public class ScreensTests : IDisposable
 		ui.inputinfo.text = "We hold the line";
 		click(ui, "quedingbutton");
 		TestGame.runUntil(() => ui == null && select == null);
-		Assert.Contains("action=createAlliance&name=Star%20Guard&info=We%20hold%20the%20line&qq=", log.ToString());
+		Assert.Contains("action=createAlliance&name=Star%20Guard&info=We%20hold%20the%20line&qq=", TestGame.log.ToString());
 		Assert.NotNull(UIUtil.instance.getFVUIComponent<AllianceInfoUI>());
 	}
 

@@ -14,6 +14,9 @@ public static class TestGame
 {
 	public static GameServer server;
 	public static string root;
+	// the console while the game runs: what the game sends is logged by its server link and the server stand-in
+	public static StringWriter log;
+	private static TextWriter console;
 
 	public static void start(string dataFile = "data.json", string platform = "Standalones", string channel = "local")
 	{
@@ -30,6 +33,9 @@ public static class TestGame
 		server = new GameServer();
 		server.Start(port, Path.Combine(AppContext.BaseDirectory, dataFile));
 		launch();
+		log = new StringWriter();
+		console = Console.Out;
+		Console.SetOut(TextWriter.Synchronized(log));
 	}
 
 	// A new start of the game in the same folders, as after quitting it.
@@ -61,6 +67,9 @@ public static class TestGame
 
 	public static void stop()
 	{
+		if (console != null)
+			Console.SetOut(console);
+		console = null;
 		if (server != null)
 			server.Stop();
 		server = null;
