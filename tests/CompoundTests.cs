@@ -86,6 +86,7 @@ public class CompoundTests : IDisposable
 		TestGame.runUntil(() => count(panel, 0).text == "3/2");
 		Assert.Equal("2/2", count(panel, 1).text);
 		Assert.Equal("Viking", info.nameLabel.text);
+		Assert.Contains(GameRoot.mainCamera.GetComponentsInChildren<AudioSource>(), s => s.clip == GameRoot.cameraSound.compoundItem && s.playing);
 		Assert.Empty(tips());
 	}
 

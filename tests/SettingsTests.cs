@@ -35,6 +35,7 @@ public class SettingsTests : IDisposable
 		Assert.Equal(0.3f, GameRoot.cameraSound.soundVolume, 4);
 		Assert.Equal(0.3f, NGUITools.soundVolume, 4);
 		Assert.Equal(0.3f, source("UIAudioSource1").volume, 4);
+		Assert.True(source("UIAudioSource1").playing);
 		UIUtil.removeUI(panel.gameObject);
 		TestGame.frames(1);
 		Assert.True(panel == null);

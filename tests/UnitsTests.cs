@@ -156,6 +156,13 @@ public class UnitsTests : IDisposable
 		return EngineLoop.objects.Count(g => g.activeInHierarchy && g.GetComponent<T>() != null);
 	}
 
+	// the UI source at index plays clip
+	static bool sound(int index, AudioClip clip)
+	{
+		AudioSource s = GameRoot.mainCamera.transform.Find("UIAudioSource" + (index + 1)).GetComponent<AudioSource>();
+		return s.clip == clip && clip != null && s.playing;
+	}
+
 	[Fact]
 	public void chestShowChargesBurstsAndShowsEachLoot()
 	{
@@ -175,10 +182,12 @@ public class UnitsTests : IDisposable
 				Assert.False(ui.critical.gameObject.activeSelf);
 				Assert.Equal(2, active<Yemao>());
 				Assert.True(depot.mechBuild.isPlaying);
+				Assert.True(sound(0, GameRoot.cameraSound.mechBuild));
 			} else {
 				Assert.Equal("[00ffff]Plan[-]", ui.mechName.text);
 				Assert.Equal("×6", ui.mechAmount.text);
 				Assert.True(ui.critical.gameObject.activeSelf);
+				Assert.True(sound(1, GameRoot.cameraSound.collectCrystal) && sound(2, GameRoot.cameraSound.skillCast));
 			}
 			UserInput.click(ui.gameObject);
 			TestGame.frames(1);
