@@ -83,8 +83,9 @@ public class BuildingTag : MonoBehaviour
 		
 		//选择状态改变的时候要刷新
 		bool hasResource = buildingServlet.building.resource>0  && buildingServlet.building.resourceProduceSpeed>0 && !currentShowTime;
+		bool selectChanged = buildingServlet.buildingSelectStatus != currentSelectStatus;
 		// While a countdown is running the resource state is never shown.
-		if (needRefresh || buildingServlet.buildingSelectStatus != currentSelectStatus || currentResource != hasResource|| currentResourceType!=buildingServlet.building.config.resourceType) {
+		if (needRefresh || selectChanged || currentResource != hasResource|| currentResourceType!=buildingServlet.building.config.resourceType) {
 			currentResource = hasResource;
 			showResource=currentResource;
 			currentSelectStatus = buildingServlet.buildingSelectStatus;
@@ -94,7 +95,7 @@ public class BuildingTag : MonoBehaviour
 		if (buildingServlet.building.config.removeAble) {
 			// Only the first player-attribute requirement with paType 0 goes on the label: green
 			// once the player level reaches it, orange while it does not.
-			if (needRefresh || buildingServlet.buildingSelectStatus != currentSelectStatus) {
+			if (needRefresh || selectChanged) {
 				BaseRequirement[] reqs= buildingServlet.building.removeRequirementList;
 				foreach(BaseRequirement req in reqs){
 					if(req is PlayerAttributeReq && ((PlayerAttributeReq)req).paType==0){

@@ -104,6 +104,8 @@ public class CameraSound : MonoBehaviour {
 	{
 		_musicVolume = 0.0f;
 		_soundVolume = 0.0f;
+		musicSource.volume = _musicVolume;
+		NGUITools.soundVolume = _soundVolume;
 	}
 
     void Update()

@@ -89,6 +89,7 @@ public class CampaignIcon : MonoBehaviour
 		if(particle!=null)
 		{
 			Game79Spawner.Destroy(particle);
+			particle=null;
 		}
 	}
 	
@@ -130,6 +131,7 @@ public class CampaignIcon : MonoBehaviour
 		if(particle!=null)
 		{
 			Game79Spawner.Destroy(particle);
+			particle=null;
 		}
 
 		switch(campaign.campaignStatus)

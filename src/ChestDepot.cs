@@ -514,6 +514,10 @@ public class ChestDepot : MonoBehaviour
 					amountTween=showChestUI.mechAmount.GetComponent<TweenScale>();
 					amountTween.ResetToBeginning();
 				}
+				else
+				{
+					count++;
+				}
 			}
 
 			if(iconlist.Count>count)

@@ -138,6 +138,7 @@ public class CompoundEquipmentPanel : PopFVUI
 	public void showRequirementList (BaseRequirement[] requirementList)
 	{
 		if (requirementList != null && requirementList.Length > 0) {
+			this.playerAttributeReq = new PlayerAttributeReq ();
 			int num = 0;
 			for (int i = 0; i < requirementList.Length; i++) {
 				if (requirementList [i] is AccessoryReq) {
@@ -353,8 +354,7 @@ public class CompoundEquipmentPanel : PopFVUI
 		else if (this.parentIconList.GetChildList ().Count > 1) {
 			int count = this.parentIconList.GetChildList ().Count;
 			Transform child = this.parentIconList.GetChild (count - 2);
-			string accLabel = child.GetComponent<SmallAccessoryIcon> ().accLabel;
-			this.viewAccessory (accLabel, child.gameObject);
+			child.GetComponent<SmallAccessoryIcon> ().OnClick ();
 		}
 	}
 

@@ -94,6 +94,7 @@ public class DropListPane : FVUI
 		dropListPane.sprFinWaves.text = string.Format (StringConstants.DESTROY_, wave);
 		dropListPane.star = 0;
 		dropListPane.lootResult = lRes;
+		dropListPane.noReplay = noReplay;
 		return dropListPane;
 	}
 

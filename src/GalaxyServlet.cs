@@ -26,7 +26,15 @@ public class GalaxyServlet : MonoBehaviour {
 
     public void reset(Solar[] list)
     {
-        // solarMap is kept across calls, and Dictionary.Add throws on a Solar already present.
+        // The stars and lines of an earlier call are removed, so each Solar is laid out once.
+        if (stellarList != null)
+        {
+            foreach (StellarServlet ss in stellarList)
+                Destroy(ss.gameObject);
+            foreach (LineRenderer l in linelist)
+                Destroy(l.gameObject);
+        }
+        solarMap.Clear();
         linelist = new List<LineRenderer>();
         stellarList = new List<StellarServlet>();
 

@@ -19,6 +19,9 @@ public class Game79Spawner {
 		if (prefab == null)
 			return null;
 		var ret = cache[prefab] as ArrayList;
+		// A pooled instance destroyed with its parent is dropped from the pool.
+		while (ret != null && ret.Count > 0 && !(ret[0] as GameObject))
+			ret.RemoveAt(0);
 		GameObject newObj = null;
 		// Reuses the oldest returned instance first. Only position and rotation are reset, so
 		// other state carries over.

@@ -87,6 +87,18 @@ public class PlanetServlet : StarServlet {
         
 	}
 
+    void OnDisable()
+    {
+        if (shipTag != null)
+            shipTag.gameObject.SetActive(false);
+    }
+
+    void OnDestroy()
+    {
+        if (shipTag != null)
+            Destroy(shipTag.gameObject);
+    }
+
     public void setCampaign(bool hasCampaign)
     {
         this.hasCampaign = hasCampaign;

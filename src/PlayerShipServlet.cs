@@ -64,10 +64,10 @@ public class PlayerShipServlet : MonoBehaviour {
             if(Random.value<0.5f)
             {
                 // Even odds of a gate or a planet. The system needs at least one of each.
-                moveTo(stellarSystem.gates[(int)(Random.value*stellarSystem.gates.Count)]);
+                moveTo(stellarSystem.gates[Random.Range(0, stellarSystem.gates.Count)]);
             }else
             {
-                moveTo(stellarSystem.Planets[(int)(Random.value*stellarSystem.Planets.Count)].gameObject);
+                moveTo(stellarSystem.Planets[Random.Range(0, stellarSystem.Planets.Count)].gameObject);
             }
         }
         Vector2 pos = Universe.getInstance().getPositionOnUI(transform.position);

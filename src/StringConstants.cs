@@ -263,7 +263,7 @@ public class StringConstants {
 	public static readonly  double A_DAY = 24*60*60;
 
 	/// <summary>
-	/// 3600 seconds. getShortTime and getTime compare against this with a strict "&gt;".
+	/// 3600 seconds.
 	/// </summary>
 	public static readonly double AN_HOUR = 60*60;
 
@@ -1597,9 +1597,9 @@ public class StringConstants {
 	public static string getShortTime(double time,int maxUnit=3)
 	{
 		string str=string.Empty;
-		// Each unit is emitted only when time is strictly greater than one of that unit, so a zero
-		// or smaller remainder adds nothing, not even "00".
-		if(time>AN_HOUR&&maxUnit>0)
+		// A unit is emitted from one whole unit on, and after a larger unit always, as "00" when
+		// nothing is left of it.
+		if(time>=AN_HOUR&&maxUnit>0)
 		{
 			str+=(int)(time/AN_HOUR)+":";
 			// Keeps only the remainder, so the next unit counts what is left after the whole
@@ -1608,14 +1608,14 @@ public class StringConstants {
 			// Each emitted unit uses up one of maxUnit. With maxUnit=1, 3725 gives just "1:".
 			maxUnit--;
 		}
-		if(time>A_MINIUTE&&maxUnit>0)
+		if((time>=A_MINIUTE||str.Length>0)&&maxUnit>0)
 		{
 			int _v = (int)(time/A_MINIUTE);
 			str+=(_v<10?"0"+_v:string.Empty+_v)+":";
 			time%=A_MINIUTE;
 			maxUnit--;
 		}
-		if(time>0&&maxUnit>0)
+		if((time>0||str.Length>0)&&maxUnit>0)
 		{
 			// Truncates toward zero, so fractional seconds are dropped: 5.9 seconds shows as "05".
 			int _v =(int)time;
@@ -1628,9 +1628,8 @@ public class StringConstants {
 	public static string getTime(double time,int maxUnit=2,bool color=true)
 	{
 		string str=string.Empty;
-		// Strict comparison: exactly 86400 seconds is not shown as a day but falls through to the
-		// hour step as 24 hours.
-		if(time>A_DAY&&maxUnit>0)
+		// From one whole unit on, a unit is shown: exactly 86400 seconds is one day.
+		if(time>=A_DAY&&maxUnit>0)
 		{
 			if(!color)
 			{
@@ -1650,7 +1649,7 @@ public class StringConstants {
 			// Counts down the unit budget. Once it reaches zero, every later step is skipped.
 			maxUnit--;
 		}
-		if(time>AN_HOUR&&maxUnit>0)
+		if(time>=AN_HOUR&&maxUnit>0)
 		{
 			if(!color)
 			{
@@ -1664,7 +1663,7 @@ public class StringConstants {
 			time%=AN_HOUR;
 			maxUnit--;
 		}
-		if(time>A_MINIUTE&&maxUnit>0)
+		if(time>=A_MINIUTE&&maxUnit>0)
 		{
 			if(!color)
 			{

@@ -90,12 +90,12 @@ public class UnitServlet : MonoBehaviour {
 	/// </summary>
 	public void showFootstep(bool show) {
 		// has 'FootStep' in it's chidren, disable those scripts
-		FootStep[] fss = GetComponentsInChildren<FootStep>();
+		FootStep[] fss = GetComponentsInChildren<FootStep>(true);
 		for (int i=0; i < fss.Length; i++) {
 			fss[i].gameObject.SetActive(show);
 		}
 		
-		Stepper[] ss = GetComponentsInChildren<Stepper>();
+		Stepper[] ss = GetComponentsInChildren<Stepper>(true);
 		for (int i=0; i < ss.Length; i++) {
 			ss[i].gameObject.SetActive(show);
 		}
@@ -134,7 +134,7 @@ public class UnitServlet : MonoBehaviour {
 	private int _buildingAnimationStep = 0;
 	private float buildTime = 0;
 	private Color buildColor;
-	private static Material buildingMaterial;
+	private Material buildingMaterial;
 
 	private Dictionary<Renderer, Material[]> orgMaterialMap;
 	
@@ -441,9 +441,9 @@ public class UnitServlet : MonoBehaviour {
 		}
 	}
 	
-	static Material getBuildingMaterial() {
+	Material getBuildingMaterial() {
 		if (buildingMaterial == null)
-			buildingMaterial = Resources.Load("Prefabs/SC/Misc/Materials/BuildingMaterial") as Material;
+			buildingMaterial = new Material(Resources.Load("Prefabs/SC/Misc/Materials/BuildingMaterial") as Material);
 		return buildingMaterial;
 	}
 	

@@ -32,7 +32,8 @@ public class Zibaobing : SoldierServlet
 				m_animation.CrossFade(GameConstants.ANI_LABEL_ATTACK);
 				// The second argument is a 5-second fade. With atkAnimNeverEnd, attack is queued
 				// again instead of returning to idle.
-				m_animation.CrossFadeQueued(GameConstants.ANI_LABEL_ATTACK, 5);
+				if (atkAnimNeverEnd)
+					m_animation.CrossFadeQueued(GameConstants.ANI_LABEL_ATTACK, 5);
 			}
 			if (m_animation.GetClip(GameConstants.ANI_LABEL_IDLE) != null)
 			{

@@ -216,7 +216,7 @@ public class CampaignTests : IDisposable
 	[Fact]
 	public void waveResultShowsTheWavesAndStarWarChangeShowsTheSizes()
 	{
-		DropListPane pane = DropListPane.create(3, loot());
+		DropListPane pane = DropListPane.create(3, loot(), true);
 		Assert.True(pane.sprLabelFinish.gameObject.activeSelf);
 		Assert.False(pane.sprLabelWin.gameObject.activeSelf || pane.sprLabelLose.gameObject.activeSelf);
 		Assert.Equal(string.Format(StringConstants.DESTROY_, 3), pane.sprFinWaves.text);
@@ -228,5 +228,6 @@ public class CampaignTests : IDisposable
 		Assert.True(pane.moraleResult.gameObject.activeSelf);
 		TestGame.frames(1);
 		Assert.All(pane.stars, s => Assert.False(s.gameObject.activeSelf));
+		Assert.Equal(UIButtonColor.State.Disabled, pane.replayBtn.state);
 	}
 }

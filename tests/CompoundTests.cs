@@ -129,6 +129,26 @@ public class CompoundTests : IDisposable
 		Assert.Equal(clicked, Array.FindAll(panel.arrowsList, a => a.activeSelf).Length);
 	}
 
+	// back from a drop list reopens a material recipe, whose craft has no money requirement
+	[Fact]
+	public void backReopensAMaterialRecipeThatCostsNoMoney()
+	{
+		CompoundEquipmentPanel panel = openPanel("ACC_A");
+		UserInput.click(panel.childIconList.GetChild(1).gameObject);
+		TestGame.runUntil(() => panel.accessoryName.text == "Gem");
+		TestGame.frames(1);
+		UserInput.click(panel.childIconList.GetChild(0).gameObject);
+		TestGame.runUntil(() => panel.lootList.GetChildList().Count == 1);
+		clickButton(panel);
+		TestGame.runUntil(() => panel.accessoryName.text == "Gem");
+		TestGame.frames(1);
+		Assert.Equal(2, panel.parentIconList.GetChildList().Count);
+		DataStore.currentPlayer.money = 50;
+		clickButton(panel);
+		TestGame.runUntil(() => count(panel, 0).text == "2/1");
+		Assert.Empty(tips());
+	}
+
 	[Fact]
 	public void secondCraftLeavesTooFewAndBlocksTheNext()
 	{

@@ -77,6 +77,12 @@ public class GalaxyTests : IDisposable
 		Assert.Equal(2, lines.Length);
 		galaxy.changeAlpha(0.5f);
 		Assert.All(lines, l => Assert.Equal(new[] { 1.5f, 1.5f }, new[] { l.startWidth, l.endWidth }));
+
+		galaxy.reset(new[] { a, b, c });
+		TestGame.frames(1);
+		Assert.Equal(3, galaxy.GetComponentsInChildren<StellarServlet>().Length);
+		Assert.Equal(2, galaxy.GetComponentsInChildren<LineRenderer>().Length);
+		Assert.Same(a, galaxy.solarMap[a].star);
 	}
 
 	[Fact]
@@ -157,6 +163,11 @@ public class GalaxyTests : IDisposable
 		TestGame.frames(1);
 		Assert.True(tag.gameObject.activeSelf);
 		TestGame.runUntil(() => infoTip() == "12,Rebel Lord,Rebel Base");
+		ps.gameObject.SetActive(false);
+		Assert.False(tag.gameObject.activeSelf);
+		UnityEngine.Object.Destroy(ps.gameObject);
+		TestGame.frames(1);
+		Assert.True(tag == null);
 	}
 
 	[Fact]

@@ -56,6 +56,12 @@ public class HelperTests : IDisposable
 		Assert.True(again.transform.position == new Vector3(1, 2, 3));
 		Assert.True(again.activeSelf);
 		Assert.Null(again.transform.parent);
+		GameObject holder = new GameObject("holder");
+		again.transform.parent = holder.transform;
+		Game79Spawner.Destroy(again);
+		UnityEngine.Object.Destroy(holder);
+		TestGame.frames(1);
+		Assert.True(Game79Spawner.Spawn(prefab) != null);
 
 		GameObject other = new GameObject("other");
 		Game79Spawner.Destroy(other);
@@ -198,6 +204,9 @@ public class HelperTests : IDisposable
 	[InlineData(3725, 3, "1:02:05")]
 	[InlineData(3725, 1, "1:")]
 	[InlineData(65, 3, "01:05")]
+	[InlineData(3600, 3, "1:00:00")]
+	[InlineData(3605, 3, "1:00:05")]
+	[InlineData(60, 3, "01:00")]
 	[InlineData(5.9, 3, "05")]
 	[InlineData(0, 3, "")]
 	public void getShortTime(double time, int maxUnit, string text)
@@ -208,7 +217,9 @@ public class HelperTests : IDisposable
 	[Theory]
 	[InlineData(90061, true, "[b][ffff00]1[-][/b] Tag[b][ffff00]1[-][/b] Std")]
 	[InlineData(90061, false, "1Tag1Std")]
-	[InlineData(86400, false, "24Std")]
+	[InlineData(86400, false, "1Tag")]
+	[InlineData(3600, false, "1Std")]
+	[InlineData(60, false, "1Min")]
 	[InlineData(61, false, "1Min1Sek")]
 	[InlineData(0.5, false, "0Sek")]
 	public void getTime(double time, bool color, string text)

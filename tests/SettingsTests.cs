@@ -133,6 +133,8 @@ public class SettingsTests : IDisposable
 		Assert.Equal(0.1f, music.volume, 2);
 		TestGame.frames(40);
 		Assert.InRange(music.volume, 0.2f, 0.206f);
+		sound.mute();
+		Assert.Equal((0f, 0f), (music.volume, NGUITools.soundVolume));
 
 		sound.playMusic(null);
 		Assert.False(music.playing);

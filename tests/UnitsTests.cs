@@ -64,6 +64,13 @@ public class UnitsTests : IDisposable
 		Transform cam = GameRoot.mainCamera.transform;
 		u.transform.position = cam.position + cam.forward * 10;
 		Assert.True(((Vector3)u.getPositionOnUI()).magnitude < 0.01f);
+
+		GameObject step = new GameObject("step");
+		step.AddComponent<FootStep>();
+		step.transform.parent = u.transform;
+		u.showFootstep(false);
+		u.showFootstep(true);
+		Assert.True(step.activeSelf);
 	}
 
 	[Theory]
@@ -81,6 +88,16 @@ public class UnitsTests : IDisposable
 		Assert.Equal(after, playing(u));
 		u.stopAnimation();
 		u.unitActionIdle();
+		Assert.Equal("idle", playing(u));
+	}
+
+	[Fact]
+	public void zibaobingAttacksOnceThenIdles()
+	{
+		TestGame.start();
+		UnitServlet u = unit("Zibaobing");
+		u.unitActionAttack();
+		TestGame.frames(1, 20.5f);
 		Assert.Equal("idle", playing(u));
 	}
 
@@ -168,7 +185,8 @@ public class UnitsTests : IDisposable
 	{
 		TestGame.start();
 		ChestDepot depot = chest(new Material79 { count = 6, critMultiple = 3 },
-			new Mech { name = "Yemao", generation = 1, accessoryList = new[] { new Accessory { config = new AccessoryConfig { prefab = "Yemao" } } } });
+			new Mech { name = "Yemao", generation = 1, accessoryList = new[] { new Accessory { config = new AccessoryConfig { prefab = "Yemao" } } } },
+			new Mech { name = "no main body, skipped" });
 		ShowChestUI ui = depot.showChestUI;
 		TestGame.frames(20);
 		Assert.Equal(1 + 7 / 3f, depot.pointLight.intensity, 2);

@@ -10,7 +10,7 @@ namespace UnityEngine {
 
 		public T GetComponent<T>() where T : Component { return go.GetComponent<T>(); }
 		public T GetComponentInChildren<T>() where T : Component { return go.GetComponentInChildren<T>(); }
-		public T[] GetComponentsInChildren<T>() where T : Component { return go.GetComponentsInChildren<T>(); }
+		public T[] GetComponentsInChildren<T>(bool includeInactive = false) where T : Component { return go.GetComponentsInChildren<T>(includeInactive); }
 
 		internal void destroyComponent() {
 			if (this is Transform) return;
