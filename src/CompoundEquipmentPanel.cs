@@ -132,50 +132,50 @@ public class CompoundEquipmentPanel : PopFVUI
 	}
 
 	/// <summary>
-	/// Counts only accessory and material requirements in num. The player-attribute requirement
+	/// Counts only accessory and material requirements in iconCount. The player-attribute requirement
 	/// becomes the cost shown at jinbiPosition and is kept for the money check.
 	/// </summary>
 	public void showRequirementList (BaseRequirement[] requirementList)
 	{
 		if (requirementList != null && requirementList.Length > 0) {
 			this.playerAttributeReq = new PlayerAttributeReq ();
-			int num = 0;
+			int iconCount = 0;
 			for (int i = 0; i < requirementList.Length; i++) {
 				if (requirementList [i] is AccessoryReq) {
 					AccessoryReq accessoryReq = requirementList [i] as AccessoryReq;
-					SmallAccessoryIcon smallAccessoryIcon2 = SmallAccessoryIcon.createSmallAccessoryIcon (accessoryReq.accessoryConfig, childIconList.gameObject);
-					smallAccessoryIcon2.onClick = new SmallAccessoryIcon.VOSF (viewAccessory);
-					smallAccessoryIcon2.numLabel.gameObject.SetActive (true);
-					smallAccessoryIcon2.value = accessoryReq.value;
-					smallAccessoryIcon2.currentValue = accessoryReq.currentValue;
-					smallAccessoryIcon2.numLabel.text = accessoryReq.currentValue + "/" + accessoryReq.value;
+					SmallAccessoryIcon requirementIcon = SmallAccessoryIcon.createSmallAccessoryIcon (accessoryReq.accessoryConfig, childIconList.gameObject);
+					requirementIcon.onClick = new SmallAccessoryIcon.VOSF (viewAccessory);
+					requirementIcon.numLabel.gameObject.SetActive (true);
+					requirementIcon.value = accessoryReq.value;
+					requirementIcon.currentValue = accessoryReq.currentValue;
+					requirementIcon.numLabel.text = accessoryReq.currentValue + "/" + accessoryReq.value;
 					if (accessoryReq.currentValue < accessoryReq.value) {
-						smallAccessoryIcon2.numLabel.color = Color.red;
+						requirementIcon.numLabel.color = Color.red;
 						canCompound = false;
 					}
-					num++;
+					iconCount++;
 				} else if (requirementList [i] is MaterialReq) {
 					MaterialReq materialReq = requirementList [i] as MaterialReq;
-					SmallAccessoryIcon smallAccessoryIcon2 = SmallAccessoryIcon.createSmallAccessoryIcon (materialReq.config, childIconList.gameObject);
-					smallAccessoryIcon2.onClick = new SmallAccessoryIcon.VOSF (viewMaterial);
-					smallAccessoryIcon2.numLabel.gameObject.SetActive (true);
-					smallAccessoryIcon2.value = materialReq.value;
-					smallAccessoryIcon2.currentValue = materialReq.currentValue;
-					smallAccessoryIcon2.numLabel.text = materialReq.currentValue + "/" + materialReq.value;
+					SmallAccessoryIcon requirementIcon = SmallAccessoryIcon.createSmallAccessoryIcon (materialReq.config, childIconList.gameObject);
+					requirementIcon.onClick = new SmallAccessoryIcon.VOSF (viewMaterial);
+					requirementIcon.numLabel.gameObject.SetActive (true);
+					requirementIcon.value = materialReq.value;
+					requirementIcon.currentValue = materialReq.currentValue;
+					requirementIcon.numLabel.text = materialReq.currentValue + "/" + materialReq.value;
 					if (materialReq.currentValue < materialReq.value) {
-						smallAccessoryIcon2.numLabel.color = Color.red;
+						requirementIcon.numLabel.color = Color.red;
 						canCompound = false;
 					}
-					num++;
+					iconCount++;
 				} else if (requirementList [i] is PlayerAttributeReq) {
 					this.playerAttributeReq = (requirementList [i] as PlayerAttributeReq);
 					AttributeIcon attributeIcon = AttributeIcon.CreateAttributeIcon ((float)this.playerAttributeReq.value, (PlayerAttribute)this.playerAttributeReq.paType, this.jinbiPosition.gameObject, 0f);
 				}
 			}
-			// Shows only the connector line whose index is num - 1, so three material icons enable
+			// Shows only the connector line whose index is iconCount - 1, so three material icons enable
 			// line[2], and no requirements enable none.
 			for (int i = 0; i < this.line.Length; i++) {
-				this.line [i].SetActive (num - 1 == i);
+				this.line [i].SetActive (iconCount - 1 == i);
 			}
 			this.childIconList.Reposition ();
 			this.huafei.gameObject.SetActive (true);
@@ -197,19 +197,19 @@ public class CompoundEquipmentPanel : PopFVUI
 		this.lootList.Reposition ();
 		this.buttonLabel.text = StringConstants.RETURN;
 		this.huafei.gameObject.SetActive (false);
-		GameObject[] array = this.line;
-		for (int j = 0; j < array.Length; j++) {
-			GameObject gameObject = array [j];
-			gameObject.SetActive (false);
+		GameObject[] lines = this.line;
+		for (int j = 0; j < lines.Length; j++) {
+			GameObject lineObject = lines [j];
+			lineObject.SetActive (false);
 		}
 		this.onClick = new GameRoot.VSF (this.backToLastOperation);
 	}
 
 	public void onClickPathwayIcon (GameObject gameobj)
 	{
-		PathwayIcon component = gameobj.GetComponent<PathwayIcon> ();
-		if (component.localCampaign != null) {
-			CampaignAction.viewCampaign (component.localCampaign.label, new HttpCommand.success (this.viewCampaignCallback));
+		PathwayIcon pathwayIcon = gameobj.GetComponent<PathwayIcon> ();
+		if (pathwayIcon.localCampaign != null) {
+			CampaignAction.viewCampaign (pathwayIcon.localCampaign.label, new HttpCommand.success (this.viewCampaignCallback));
 		}
 	}
 
@@ -269,8 +269,8 @@ public class CompoundEquipmentPanel : PopFVUI
 	public void viewArrows ()
 	{
 		for (int i = 0; i < this.arrowsList.Length; i++) {
-			GameObject gameObject = this.arrowsList [i];
-			gameObject.SetActive (false);
+			GameObject arrow = this.arrowsList [i];
+			arrow.SetActive (false);
 		}
 		// One arrow between each adjacent pair of breadcrumbs. Three icons enable arrowsList[0]
 		// and [1], so arrowsList needs at least the trail length minus one entries.
@@ -278,9 +278,9 @@ public class CompoundEquipmentPanel : PopFVUI
 			this.arrowsList [j].SetActive (true);
 		}
 		// Moves the choice marker onto the last breadcrumb, which is the item being viewed.
-		GameObject gameObject2 = this.parentIconList.GetChild (this.parentIconList.GetChildList ().Count - 1).gameObject;
-		Vector3 vector = this.parentWidget.transform.InverseTransformPoint (gameObject2.transform.position);
-		TweenPosition tween = TweenPosition.Begin (this.choiceSprite.gameObject, 0.05f, vector);
+		GameObject lastIcon = this.parentIconList.GetChild (this.parentIconList.GetChildList ().Count - 1).gameObject;
+		Vector3 lastIconPosition = this.parentWidget.transform.InverseTransformPoint (lastIcon.transform.position);
+		TweenPosition tween = TweenPosition.Begin (this.choiceSprite.gameObject, 0.05f, lastIconPosition);
 		tween.method = UITweener.Method.EaseIn;
 	}
 
@@ -305,15 +305,15 @@ public class CompoundEquipmentPanel : PopFVUI
 	public void createNewAccessoryCallback (Result res)
 	{
 		if (this.childIconList.GetChildList ().Count > 0) {
-			SmallAccessoryIcon[] componentsInChildren = this.childIconList.GetComponentsInChildren<SmallAccessoryIcon> ();
-			for (int i = 0; i < componentsInChildren.Length; i++) {
-				SmallAccessoryIcon smallAccessoryIcon = componentsInChildren [i];
+			SmallAccessoryIcon[] requirementIcons = this.childIconList.GetComponentsInChildren<SmallAccessoryIcon> ();
+			for (int i = 0; i < requirementIcons.Length; i++) {
+				SmallAccessoryIcon smallAccessoryIcon = requirementIcons [i];
 				smallAccessoryIcon.flash (0f);
 			}
 		}
-		SmallAccessoryIcon componentInChildren = this.compoundIconPosition.GetComponentInChildren<SmallAccessoryIcon> ();
-		if (componentInChildren != null) {
-			componentInChildren.flash (0.8f);
+		SmallAccessoryIcon compoundIcon = this.compoundIconPosition.GetComponentInChildren<SmallAccessoryIcon> ();
+		if (compoundIcon != null) {
+			compoundIcon.flash (0.8f);
 		}
 		GameRoot.cameraSound.playAudio (GameRoot.cameraSound.compoundItem, -1);
 		this.refreshValue ();
@@ -331,13 +331,13 @@ public class CompoundEquipmentPanel : PopFVUI
 		this.canCompound = true;
 		if (this.childIconList != null && this.childIconList.GetChildList ().Count > 0) {
 			for (int i = 0; i < this.childIconList.GetChildList ().Count; i++) {
-				SmallAccessoryIcon component = this.childIconList.GetChild (i).GetComponent<SmallAccessoryIcon> ();
-				component.currentValue -= component.value;
-				if (component.currentValue < component.value) {
-					component.numLabel.color = Color.red;
+				SmallAccessoryIcon requirementIcon = this.childIconList.GetChild (i).GetComponent<SmallAccessoryIcon> ();
+				requirementIcon.currentValue -= requirementIcon.value;
+				if (requirementIcon.currentValue < requirementIcon.value) {
+					requirementIcon.numLabel.color = Color.red;
 					this.canCompound = false;
 				}
-				component.numLabel.text = component.currentValue + "/" + component.value;
+				requirementIcon.numLabel.text = requirementIcon.currentValue + "/" + requirementIcon.value;
 			}
 		}
 	}
