@@ -17,8 +17,8 @@ public class BuildingButton : MonoBehaviour {
     
     public void init(BuildingConfig buildingConfig) {
         this.buildingConfig = buildingConfig;
-        UILabel name = GetComponentInChildren<UILabel>();
-        name.text = buildingConfig.name;
+        UILabel nameLabel = GetComponentInChildren<UILabel>();
+        nameLabel.text = buildingConfig.name;
     }
     
     public void OnClick() {

@@ -12,9 +12,9 @@ public class BuildingLvUpIcon : MonoBehaviour {
     /// away, so checkStatus has a building to read.
     /// </summary>
     public static BuildingLvUpIcon CreateLvUpIcon(ManorBuildingServlet bms,GameObject parent=null){
-        BuildingLvUpIcon tag=UIUtil.createComponentUI("BuildingLvUpIcon",parent,false,false) as BuildingLvUpIcon;
-        tag.init(bms);
-        return tag;
+        BuildingLvUpIcon icon=UIUtil.createComponentUI("BuildingLvUpIcon",parent,false,false) as BuildingLvUpIcon;
+        icon.init(bms);
+        return icon;
     }
     
     private void Update () {

@@ -142,19 +142,19 @@ public class CampaignIcon : MonoBehaviour
 		case CampaignStatus.ALLOW:
 			unitServlet.changeColorAndLayer(Color.red,"focusFlash");
 
-			GameObject p;
-			if(ResourceManager.tryFindPrefab("AllowParticle",out p))
+			GameObject allowParticlePrefab;
+			if(ResourceManager.tryFindPrefab("AllowParticle",out allowParticlePrefab))
 			{
-				particle=Game79Spawner.Spawn(p);
+				particle=Game79Spawner.Spawn(allowParticlePrefab);
 			}
 			break;
 		case CampaignStatus.PASS:
 			unitServlet.changeColorAndLayer(new Color(0,0.3f,1f),"highLightMap");
 
-			GameObject p2;
-			if(ResourceManager.tryFindPrefab("DefeatParticle",out p2))
+			GameObject defeatParticlePrefab;
+			if(ResourceManager.tryFindPrefab("DefeatParticle",out defeatParticlePrefab))
 			{
-				particle=Game79Spawner.Spawn(p2);
+				particle=Game79Spawner.Spawn(defeatParticlePrefab);
 			}
 			break;
 		}
@@ -169,11 +169,11 @@ public class CampaignIcon : MonoBehaviour
 			Animation[] anis=particle.GetComponentsInChildren<Animation>();
 			foreach(Animation a in anis)
 			{
-				AnimationState _as=a["Rotate360"];
-				if(_as!=null)
+				AnimationState rotateState=a["Rotate360"];
+				if(rotateState!=null)
 				{
 					// Slows the rotation clip to a tenth of its speed on any child that has it.
-					_as.speed=0.1f;
+					rotateState.speed=0.1f;
 				}
 			}
 		}

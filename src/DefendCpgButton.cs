@@ -39,13 +39,13 @@ public class DefendCpgButton : MonoBehaviour
 		this.cpgNameLabel.text = this.campaign.templeteName;
 		// iconPrefab is "kind:sprite". Only the "mech" kind uses its sprite name; anything else,
 		// including a value without a colon, falls back to "Thor".
-		string[] array = this.campaign.iconPrefab.Split (new char[] {
+		string[] iconParts = this.campaign.iconPrefab.Split (new char[] {
 			':'
 		});
-		if (array.Length == 1) {
+		if (iconParts.Length == 1) {
 			this.iconSpr.spriteName = "Thor";
-		} else if (array [0] == "mech") {
-			this.iconSpr.spriteName = array [1];
+		} else if (iconParts [0] == "mech") {
+			this.iconSpr.spriteName = iconParts [1];
 		} else {
 			this.iconSpr.spriteName = "Thor";
 		}

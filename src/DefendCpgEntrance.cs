@@ -54,19 +54,19 @@ public class DefendCpgEntrance : MonoBehaviour
 			m_currPercent -= 1;
 		}
 		
-		float value = m_currPercent;
-		float value2 = m_currPercent + 1;
+		float startU = m_currPercent;
+		float endU = m_currPercent + 1;
 		
 		if (m_UVs == null) {
 			m_UVs = new Vector2[4];
 		}
 		
-		m_UVs[0] = new Vector2(value, 0);
-		m_UVs[3] = new Vector2(value, 1);
+		m_UVs[0] = new Vector2(startU, 0);
+		m_UVs[3] = new Vector2(startU, 1);
 		// Shifts a quad's U range to run from the offset to the offset plus one, so the texture
 		// must repeat horizontally for the scroll to wrap.
-		m_UVs[1] = new Vector2(value2, 1);
-		m_UVs[2] = new Vector2(value2, 0);
+		m_UVs[1] = new Vector2(endU, 1);
+		m_UVs[2] = new Vector2(endU, 0);
 		
 		if (mesh != null) {
 			mesh.uv = m_UVs;

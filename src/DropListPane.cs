@@ -48,9 +48,9 @@ public class DropListPane : FVUI
 		for (int i = 0; i < 3; i++) {
 			this.stars [i].gameObject.SetActive (this.star > i);
 		}
-		ParticleSystem[] array = this.psList;
-		for (int j = 0; j < array.Length; j++) {
-			ParticleSystem particleSystem = array [j];
+		ParticleSystem[] particleSystems = this.psList;
+		for (int j = 0; j < particleSystems.Length; j++) {
+			ParticleSystem particleSystem = particleSystems [j];
 			if (particleSystem.isStopped) {
 				particleSystem.Play ();
 			}

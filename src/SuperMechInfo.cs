@@ -90,8 +90,8 @@ public class SuperMechInfo : FVUI
 					if(!GameRoot.isPad) pos = new Vector3(pos.x*1.3f, pos.y, pos.z);
 
 					// Type 0 is treated as the main body and gets the main label prefab.
-					string type = acc.config.type == 0 ? "SuperMechMainLabel" : "SuperMechLabel";
-					var label = (UIUtil.createComponentUI (type, 
+					string prefabName = acc.config.type == 0 ? "SuperMechMainLabel" : "SuperMechLabel";
+					var label = (UIUtil.createComponentUI (prefabName, 
 		             	gameObject, false, false, "SuperMechLabel") as SuperMechLabel);
 					label.transform.localPosition = pos;
 					label.init (acc, this);
