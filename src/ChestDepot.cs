@@ -39,7 +39,7 @@ public class ChestDepot : MonoBehaviour
 	private bool chestShown;
 	private List<DataObject> iconlist;
 	private float labelTimer=0;
-	private int count=0;
+	private int iconIndex=0;
 	private MechServlet mechServletModel;
 	private MechServlet mechServlet;
 	private Transform[] mechParts;
@@ -301,29 +301,29 @@ public class ChestDepot : MonoBehaviour
 							// Full alpha at 335 degrees, fading to zero 45 degrees either side.
 							showChestUI.mechBack.alpha=1- Mathf.Abs(labelRotation-335)/45;
 
-							foreach(BlueprintFrame go2 in blueprintPartList)
+							foreach(BlueprintFrame part in blueprintPartList)
 							{
-								if(go2!=null)
+								if(part!=null)
 								{
 									// Speed is ten times the remaining distance, but at least 1 so
 									// parts always arrive.
-									float offsetSpeed=(go2.transform.position-go2.flyTarget).magnitude*10;
+									float offsetSpeed=(part.transform.position-part.flyTarget).magnitude*10;
 									
 									if(offsetSpeed<1)
 									{
 										offsetSpeed=1;
 									}
 									
-									go2.transform.position=Vector3.MoveTowards(go2.transform.position,go2.flyTarget,offsetSpeed*Time.deltaTime);
+									part.transform.position=Vector3.MoveTowards(part.transform.position,part.flyTarget,offsetSpeed*Time.deltaTime);
 									
-									if(go2.transform.position==go2.flyTarget)
+									if(part.transform.position==part.flyTarget)
 									{
-										if(go2.transform.localScale.x>0.4f)
+										if(part.transform.localScale.x>0.4f)
 										{
-											go2.transform.localScale-=Vector3.one*Time.deltaTime*3;
+											part.transform.localScale-=Vector3.one*Time.deltaTime*3;
 										}
-										go2.particle.Stop();
-										go2.stopMove=true;
+										part.particle.Stop();
+										part.stopMove=true;
 									}
 								}
 							}
@@ -343,7 +343,7 @@ public class ChestDepot : MonoBehaviour
 	private void showChest()
 	{
 		chestShown=true;
-		count=0;
+		iconIndex=0;
 		
 		Result result=this.result;
 		
@@ -421,19 +421,19 @@ public class ChestDepot : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// Shows the loot entry at count, skipping entries that are neither material nor mech; finishes
+	/// Shows the loot entry at iconIndex, skipping entries that are neither material nor mech; finishes
 	/// the show once the list is used up.
 	/// </summary>
 	public void showMechList()
 	{
-		if(iconlist!=null && iconlist.Count>0 && iconlist.Count>count)
+		if(iconlist!=null && iconlist.Count>0 && iconlist.Count>iconIndex)
 		{
 			string prefab=null;
 			string name=null;
 			
-			while(prefab==null && iconlist.Count>count)
+			while(prefab==null && iconlist.Count>iconIndex)
 			{
-				Material79 m=iconlist[count] as Material79;
+				Material79 m=iconlist[iconIndex] as Material79;
 				int type=2;
 				if(m!=null)
 				{
@@ -458,7 +458,7 @@ public class ChestDepot : MonoBehaviour
 						showChestUI.autoConvertTipLabel.gameObject.SetActive(false);
 					}
 				}
-				Mech mech= iconlist[count] as Mech;				
+				Mech mech= iconlist[iconIndex] as Mech;				
 				if(mech!=null)
 				{
 					prefab=mech.getMainBodyPrefabWithGeneration();
@@ -516,16 +516,16 @@ public class ChestDepot : MonoBehaviour
 				}
 				else
 				{
-					count++;
+					iconIndex++;
 				}
 			}
 
-			if(iconlist.Count>count)
+			if(iconlist.Count>iconIndex)
 			{
 				CancelInvoke();
 			}
 			
-			count++;
+			iconIndex++;
 		}
 		else
 		{

@@ -20,8 +20,8 @@ public class FlyCam : MonoBehaviour
             // Only the magnitude of this local-space point is used, as the distance to the
             // waypoint.
             Vector3 relativePos = transform.InverseTransformPoint( new Vector3( WaypointCam.waypoints[currentWaypoint].position.x, WaypointCam.waypoints[currentWaypoint].position.y, WaypointCam.waypoints[currentWaypoint].position.z ) );
-            Vector3 relativePos2 = new Vector3( WaypointCam.waypoints[currentWaypoint].position.x, WaypointCam.waypoints[currentWaypoint].position.y, WaypointCam.waypoints[currentWaypoint].position.z );
-            Quaternion lookR = Quaternion.LookRotation( relativePos2 - transform.position );
+            Vector3 waypointPos = new Vector3( WaypointCam.waypoints[currentWaypoint].position.x, WaypointCam.waypoints[currentWaypoint].position.y, WaypointCam.waypoints[currentWaypoint].position.z );
+            Quaternion lookR = Quaternion.LookRotation( waypointPos - transform.position );
 
             transform.rotation = Quaternion.Slerp( transform.rotation, lookR, Time.deltaTime * rotateSpeed );
 

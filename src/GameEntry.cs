@@ -113,12 +113,12 @@ public class GameEntry : MonoBehaviour
         foreach (string value in dic.Values)
         {
             dic["a"] = "c";
-            string bnm;
-            dic.TryGetValue("a", out bnm);
+            string found;
+            dic.TryGetValue("a", out found);
         }
-        string ff=Uri.UnescapeDataString("abc");
-        AsyncOperation sdf = new AsyncOperation();
-        float wer=sdf.progress;
+        string unescaped=Uri.UnescapeDataString("abc");
+        AsyncOperation operation = new AsyncOperation();
+        float progress=operation.progress;
         Handheld.PlayFullScreenMovie("CG.mp4",Color.black, FullScreenMovieControlMode.CancelOnInput, FullScreenMovieScalingMode.AspectFill);
         Screen.sleepTimeout = GameConstants.SlEEP_TIME_OUT;
         GUI.skin.box.normal.textColor = Color.white;
@@ -130,13 +130,13 @@ public class GameEntry : MonoBehaviour
 
         ren.materials = new Renderer().materials;
 
-        Color ddd;
-        ddd = new Color();
-        bool a1 = ddd.Equals(default(Color));
-        bool ab1 = ddd == default(Color);
+        Color color;
+        color = new Color();
+        bool a1 = color.Equals(default(Color));
+        bool ab1 = color == default(Color);
         DateTime a11 = System.DateTime.Now;
         DateTime a22 = System.DateTime.Now;
-        int year = a11.Day;
+        int day = a11.Day;
         int hour = a11.Hour;
         int minute = a11.Minute;
         int second = a11.Second;

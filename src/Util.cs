@@ -182,9 +182,9 @@ public class Util
     /// </summary>
     public static String Md5Sum(String input)
     {
-        byte[] hash = System.Text.Encoding.UTF8.GetBytes(input);
+        byte[] inputBytes = System.Text.Encoding.UTF8.GetBytes(input);
         StringBuilder sb = new StringBuilder();
-        byte[] result = md5.ComputeHash(hash);
+        byte[] result = md5.ComputeHash(inputBytes);
         for (int i = 0; i < result.Length; i++)
         {
             sb.Append(result[i].ToString("X2"));
