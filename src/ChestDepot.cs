@@ -142,7 +142,7 @@ public class ChestDepot : MonoBehaviour
 						bluePrintList[i].transform.position=lineSphere.transform.position;
 						// Seven frames spaced 360/7 = 51 degrees apart (integer division) fan out
 						// from the sphere.
-						bluePrintList[i].transform.rotation=Quaternion.Euler(0,(int)(i*(360/bluePrintList.Length)),0);
+						bluePrintList[i].transform.rotation=Quaternion.Euler(0,i*(360/bluePrintList.Length),0);
 					}
 				}
 				else if(timer<3.5)
@@ -344,8 +344,6 @@ public class ChestDepot : MonoBehaviour
 	{
 		chestShown=true;
 		iconIndex=0;
-		
-		Result result=this.result;
 		
 		if(blueprintPartList!=null && blueprintPartList.Count>0)
 		{

@@ -100,7 +100,7 @@ public class CompoundEquipmentPanel : PopFVUI
 				Campaign[] lootCpgList = accessoryConfig.lootCpgList;
 				if (requirementList != null && requirementList.Length > 0) {
 					showRequirementList (requirementList);
-					SmallAccessoryIcon smallAccessoryIcon = SmallAccessoryIcon.createSmallAccessoryIcon (accessoryConfig, compoundIconPosition.gameObject);
+					SmallAccessoryIcon.createSmallAccessoryIcon (accessoryConfig, compoundIconPosition.gameObject);
 				} else if (lootCpgList != null && lootCpgList.Length > 0) {
 					lootListWidget.gameObject.SetActive (true);
 					showLootList (lootCpgList);
@@ -119,7 +119,7 @@ public class CompoundEquipmentPanel : PopFVUI
 				Campaign[] lootCpgList = materialConfig.lootCpgList;
 				if (requirementList != null && requirementList.Length > 0) {
 					this.showRequirementList (requirementList);
-					SmallAccessoryIcon smallAccessoryIcon = SmallAccessoryIcon.createSmallAccessoryIcon (materialConfig, compoundIconPosition.gameObject);
+					SmallAccessoryIcon.createSmallAccessoryIcon (materialConfig, compoundIconPosition.gameObject);
 				} else if (lootCpgList != null && lootCpgList.Length > 0) {
 					lootListWidget.gameObject.SetActive (true);
 					showLootList (lootCpgList);
@@ -169,7 +169,7 @@ public class CompoundEquipmentPanel : PopFVUI
 					iconCount++;
 				} else if (requirementList [i] is PlayerAttributeReq) {
 					this.playerAttributeReq = (requirementList [i] as PlayerAttributeReq);
-					AttributeIcon attributeIcon = AttributeIcon.CreateAttributeIcon ((float)this.playerAttributeReq.value, (PlayerAttribute)this.playerAttributeReq.paType, this.jinbiPosition.gameObject, 0f);
+					AttributeIcon.CreateAttributeIcon (this.playerAttributeReq.value, (PlayerAttribute)this.playerAttributeReq.paType, this.jinbiPosition.gameObject, 0f);
 				}
 			}
 			// Shows only the connector line whose index is iconCount - 1, so three material icons enable
@@ -366,7 +366,7 @@ public class CompoundEquipmentPanel : PopFVUI
 	private void closeThis ()
 	{
 		TweenPosition tweenPosition = TweenPosition.Begin (base.gameObject, 0.2f, new Vector3 (0f, 0f, 0f));
-		TweenAlpha tweenAlpha = TweenAlpha.Begin (base.gameObject, 0.2f, 0f);
+		TweenAlpha.Begin (base.gameObject, 0.2f, 0f);
 		tweenPosition.AddOnFinished (new EventDelegate.Callback (this.tweenPositionFinish));
 		if (this.eiPanelTweenPosition != null) {
 			this.eiPanelTweenPosition ();
@@ -375,7 +375,7 @@ public class CompoundEquipmentPanel : PopFVUI
 
 	public void openStoreGoodUI ()
 	{
-		BuyGoldUI buyGoldUI = UIUtil.createComponentUI ("BuyGoldUI", null, true, false, null) as BuyGoldUI;
+		UIUtil.createComponentUI ("BuyGoldUI", null, true, false, null);
 	}
 
 	public void removeUI ()

@@ -182,7 +182,6 @@ public class DropListPane : FVUI
 	public void showResultRanking (int playerSeat, int opponentSeat)
 	{
 		this.rankLabel.gameObject.SetActive (true);
-		Player currentPlayer = DataStore.currentPlayer;
 		this.rankLabel.text = string.Format (string.Format (StringConstants.ARENA_RANKING_UP, opponentSeat) + string.Format (StringConstants.OPPO_RANKING_DOWN, playerSeat));
 	}
 

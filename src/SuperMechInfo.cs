@@ -150,7 +150,7 @@ public class SuperMechInfo : FVUI
 
 			selectAcc = acc;
 			if (acc != null) {
-				WeaponInfo info = UIUtil.instance.getFVUIComponent<WeaponInfo> () as WeaponInfo;
+				WeaponInfo info = UIUtil.instance.getFVUIComponent<WeaponInfo> ();
 				// WeaponInfo is opened only when it is fully hidden.
 				if(info.GetComponent<UIWidget> ().alpha==0) info.open (false);
 				if (acc.config.type == 0) {
@@ -203,7 +203,7 @@ public class SuperMechInfo : FVUI
 	public void fanhui ()
 	{
 		UIUtil.removeUI (gameObject,null,false);	
-		WeaponInfo winfo = UIUtil.instance.getFVUIComponent<WeaponInfo>() as WeaponInfo;
+		WeaponInfo winfo = UIUtil.instance.getFVUIComponent<WeaponInfo>();
 		UIUtil.removeUI(winfo.gameObject,null,false);
 
 

@@ -59,7 +59,7 @@ public class SuperMechLabel : MonoBehaviour
 	
 	private void onTapped (object sender, System.EventArgs ea)
 	{
-		SuperMechInfo info = UIUtil.instance.getFVUIComponent<SuperMechInfo>() as SuperMechInfo;
+		SuperMechInfo info = UIUtil.instance.getFVUIComponent<SuperMechInfo>();
 		// Taps do nothing while the overview is closed.
 		if (info.opened) {
 			infoUI.selectAccessory (acc);

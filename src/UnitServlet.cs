@@ -493,8 +493,7 @@ public class UnitServlet : MonoBehaviour {
 			worldPos += transform.forward*HPBarPosition.z;
 			worldPos += transform.right*HPBarPosition.x;
 		}
-		Vector2 ret = (Vector2)GameRoot.mainCamera.WorldToScreenPoint(worldPos);
-		return ret;
+		return GameRoot.mainCamera.WorldToScreenPoint(worldPos);
 	}
 	
 	public Vector2 getPositionOnScreen(Vector3 offset) {
@@ -502,8 +501,7 @@ public class UnitServlet : MonoBehaviour {
 		worldPos.y += offset.y;
 		worldPos += transform.forward*offset.z;
 		worldPos += transform.right*offset.x;
-		Vector2 ret = (Vector2)GameRoot.mainCamera.WorldToScreenPoint(worldPos);
-		return ret;
+		return GameRoot.mainCamera.WorldToScreenPoint(worldPos);
 	}
 
 	/// <summary>

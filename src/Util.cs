@@ -156,7 +156,7 @@ public class Util
 
         else if (resources <= res[0])
         {
-            return (int)gems[0];
+            return gems[0];
 
         }
         else
