@@ -93,12 +93,12 @@ public class BuildingTag : MonoBehaviour
 		}
 		
 		if (buildingServlet.building.config.removeAble) {
-			// Only the first player-attribute requirement with paType 0 goes on the label: green
+			// Only the first player-attribute requirement on LEVEL goes on the label: green
 			// once the player level reaches it, orange while it does not.
 			if (needRefresh || selectChanged) {
 				BaseRequirement[] reqs= buildingServlet.building.removeRequirementList;
 				foreach(BaseRequirement req in reqs){
-					if(req is PlayerAttributeReq && ((PlayerAttributeReq)req).paType==0){
+					if(req is PlayerAttributeReq && ((PlayerAttributeReq)req).paType==(int)PlayerAttribute.LEVEL){
 						levelLabel.text = ((PlayerAttributeReq)req).value + StringConstants.LEVEL_REMOVE;
 						if (((PlayerAttributeReq)req).value <= DataStore.currentPlayer.level) {
 							levelLabel.color = Color.green;

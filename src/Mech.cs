@@ -11,7 +11,7 @@ public class Mech : DataObject {
 	public string getMainBodyPrefabWithGeneration() {
 		if (accessoryList != null) {
 			foreach (Accessory acc in accessoryList) {
-				if (acc.config.type == 0) {
+				if (acc.config.type == (int)AccessoryType.MAIN_BODY) {
 					return acc.config.prefab + "_" + generation;
 				}
 			}

@@ -34,12 +34,12 @@ public class StoreIcon : MonoBehaviour
 		localGoodsSoldOut = store != null ? store.goodsSoldOut : null;
 		if (lootTable != null) {
 			if (lootTable.requirementList != null && lootTable.requirementList.Length > 0) {
-				// Only the first PlayerAttributeReq with a nonzero paType gets an attribute icon;
+				// Only the first PlayerAttributeReq on another attribute than LEVEL gets an attribute icon;
 				// the break skips any later ones.
 				foreach (BaseRequirement br in lootTable.requirementList) {
 					if (br is PlayerAttributeReq) {
 						PlayerAttributeReq par = br as PlayerAttributeReq;
-						if (par.paType != 0) {
+						if (par.paType != (int)PlayerAttribute.LEVEL) {
 							var pi = AttributeIcon.CreateAttributeIcon(par.value, (PlayerAttribute)par.paType, this.gameObject, 0);
 							pi.gameObject.transform.localPosition = new Vector3 (-60, -70, 0);
 							break;

@@ -89,8 +89,8 @@ public class SuperMechInfo : FVUI
 					// Non-pad screens spread labels wider, e.g. x 260 becomes 338.
 					if(!GameRoot.isPad) pos = new Vector3(pos.x*1.3f, pos.y, pos.z);
 
-					// Type 0 is treated as the main body and gets the main label prefab.
-					string prefabName = acc.config.type == 0 ? "SuperMechMainLabel" : "SuperMechLabel";
+					// The main body gets the main label prefab.
+					string prefabName = acc.config.type == (int)AccessoryType.MAIN_BODY ? "SuperMechMainLabel" : "SuperMechLabel";
 					var label = (UIUtil.createComponentUI (prefabName, 
 		             	gameObject, false, false, "SuperMechLabel") as SuperMechLabel);
 					label.transform.localPosition = pos;
@@ -153,7 +153,7 @@ public class SuperMechInfo : FVUI
 				WeaponInfo info = UIUtil.instance.getFVUIComponent<WeaponInfo> ();
 				// WeaponInfo is opened only when it is fully hidden.
 				if(info.GetComponent<UIWidget> ().alpha==0) info.open (false);
-				if (acc.config.type == 0) {
+				if (acc.config.type == (int)AccessoryType.MAIN_BODY) {
 					info.refreshMech (mech);
 				} else {
 					info.localMech = mech;

@@ -45,7 +45,7 @@ public class SuperMechLabel : MonoBehaviour
 		name.text = acc.getColorName ();
 		infoUI = info;
 		level.text = "Lv." + acc.level;
-		if (acc.config.type == 0) {
+		if (acc.config.type == (int)AccessoryType.MAIN_BODY) {
 			// The main body label is drawn 1.2 times larger.
 			back.transform.localScale *= 1.2f;
 		}
