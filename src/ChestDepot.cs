@@ -419,7 +419,7 @@ public class ChestDepot : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// Shows the loot entry at iconIndex, skipping entries that are neither material nor mech; finishes
+	/// Shows the loot entry at iconIndex, skipping entries that give no prefab to show; finishes
 	/// the show once the list is used up.
 	/// </summary>
 	public void showMechList()
@@ -516,6 +516,11 @@ public class ChestDepot : MonoBehaviour
 				{
 					iconIndex++;
 				}
+			}
+
+			if(prefab==null)
+			{
+				finishShow();
 			}
 
 			if(iconlist.Count>iconIndex)

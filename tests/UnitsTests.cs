@@ -184,6 +184,8 @@ public class UnitsTests : IDisposable
 	public void chestShowChargesBurstsAndShowsEachLoot()
 	{
 		TestGame.start();
+		// this seed shuffles the mech with no main body last, after the two that show
+		UnityEngine.Random.generator = new System.Random(2);
 		ChestDepot depot = chest(new Material79 { count = 6, critMultiple = 3 },
 			new Mech { name = "Yemao", generation = 1, accessoryList = new[] { new Accessory { config = new AccessoryConfig { prefab = "Yemao" } } } },
 			new Mech { name = "no main body, skipped" });
