@@ -10,17 +10,12 @@ public class LootTableUI
 	// press tips on the lines; store icons turn them off
 	public bool addPressTip;
 
-	public LootTableUI ()
-	{
-	}
-
 	public void showLootList (bool color)
 	{
 		LootTable lootTable = new LootTable ();
 		lootTable.settings = lootSettings;
 		foreach (string line in Util.processLootTable (lootTable, color)) {
-			UILabel label = UIUtil.createComponentUI ("LootLabel", lootItems.gameObject, false, false, "UILabel") as UILabel;
-			label.text = line;
+			UIUtil.addLootLabel (lootItems, line);
 		}
 		lootItems.Reposition ();
 	}

@@ -7,19 +7,12 @@ public class PackageUI : FVUI
 {
 	public UIGrid itemGrid;
 
-	/// <summary>
-	/// Destroy waits for the end of the frame, so the old icons are taken off the grid first.
-	/// </summary>
 	public void resultCallBack (Result r = null)
 	{
 		if (r == null) {
 			return;
 		}
-		while (itemGrid.transform.childCount > 0) {
-			Transform old = itemGrid.transform.GetChild (0);
-			old.parent = null;
-			Object.Destroy (old.gameObject);
-		}
+		GameRoot.DestroyChildren (itemGrid.gameObject);
 		foreach (object o in r.objects) {
 			if (o is Accessory) {
 				AccessoryIcon accessoryIcon = UIUtil.createComponentUI ("AccessoryIcon", itemGrid.gameObject) as AccessoryIcon;

@@ -194,7 +194,7 @@ public class UIUtil {
 		itemGrid.Reposition();
 	}
 
-	private static void addLootLabel(UIGrid labelGrid, string text) {
+	public static void addLootLabel(UIGrid labelGrid, string text) {
 		UILabel label = createComponentUI("LootLabel", labelGrid.gameObject, false, false, "UILabel") as UILabel;
 		label.text = text;
 	}
