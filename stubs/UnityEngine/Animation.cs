@@ -11,18 +11,16 @@ namespace UnityEngine {
 		public float clipLength;
 		AnimationState[] built;
 		string[] builtFrom;
-		Animation builtFor;
 		List<AnimationState> queue;
 
 		public WrapMode wrapMode { get; set; }
 
-		// Built from clips when first needed, and anew for a copy of this component.
+		// Built from clips when first needed, and anew when clips is another array (a copy of this component copies it).
 		AnimationState[] states {
 			get {
-				if (builtFor != this || builtFrom != clips) {
+				if (builtFrom != clips) {
 					built = Array.ConvertAll(clips, c => new AnimationState(c));
 					builtFrom = clips;
-					builtFor = this;
 					queue = new List<AnimationState>();
 				}
 				advance();

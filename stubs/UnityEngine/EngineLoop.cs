@@ -31,8 +31,8 @@ namespace UnityEngine {
 			Time.deltaTime = deltaTime;
 			Time.time += deltaTime;
 			List<MonoBehaviour> scripts = new List<MonoBehaviour>();
-			foreach (GameObject g in objects.ToArray())
-				foreach (Component c in g.components.ToArray())
+			foreach (GameObject g in objects)
+				foreach (Component c in g.components)
 					if (c is MonoBehaviour) scripts.Add((MonoBehaviour)c);
 			foreach (MonoBehaviour m in scripts)
 				if (!m.started && running(m)) { m.started = true; send(m, "Start"); }
