@@ -20,11 +20,6 @@ public class CampaignTests : IDisposable
 		return new Campaign { label = label, templeteName = label, iconPrefab = icon, campaignStatus = status, levelLowerLimit = 12 };
 	}
 
-	private static T find<T>() where T : Component
-	{
-		return GameRoot.uiAnchor.GetComponentInChildren<T>();
-	}
-
 	private static Color color(Renderer r, string property)
 	{
 		return (Color)r.materials[0].properties[property];
@@ -53,15 +48,15 @@ public class CampaignTests : IDisposable
 		Assert.Equal(UIButtonColor.State.Normal, buttons[0].button.state);
 
 		UserInput.click(buttons[0].gameObject);
-		TestGame.runUntil(() => find<GameLevelUI>() != null);
+		TestGame.runUntil(() => UIUtil.instance.getFVUIComponent<GameLevelUI>() != null);
 		Assert.Contains("action=viewCampaign&label=def_viking", TestGame.log.ToString());
-		Assert.Equal("Viking Outpost", find<GameLevelUI>().nameLabel.text);
+		Assert.Equal("Viking Outpost", UIUtil.instance.getFVUIComponent<GameLevelUI>().nameLabel.text);
 		Assert.NotNull(GameManager.getInstance().manorChangeFunc);
 
 		UIUtil.removeAllUI(null, true);
 		GameRoot.loadScene("Manor", ChangeSceneAction.MANAGE_MANOR);
 		Assert.Null(GameManager.getInstance().manorChangeFunc);
-		Assert.Equal(3, find<DefendCpgUI>().cpgGrid.GetComponentsInChildren<DefendCpgButton>().Length);
+		Assert.Equal(3, UIUtil.instance.getFVUIComponent<DefendCpgUI>().cpgGrid.GetComponentsInChildren<DefendCpgButton>().Length);
 	}
 
 	// The attempts check comes first, so a locked campaign with no attempts left still shows the tip.
@@ -78,7 +73,7 @@ public class CampaignTests : IDisposable
 		UILabel shown = GameRoot.tipRoot.GetComponentInChildren<UILabel>();
 		Assert.Equal(tip, shown != null && shown.text == StringConstants.DEFEND_CHALLAGE_TIME_OUT);
 		Assert.DoesNotContain("viewCampaign", TestGame.log.ToString());
-		Assert.Null(find<GameLevelUI>());
+		Assert.Null(UIUtil.instance.getFVUIComponent<GameLevelUI>());
 	}
 
 	[Fact]
@@ -143,10 +138,10 @@ public class CampaignTests : IDisposable
 		Vector3 before = cam.position;
 		UserInput.tap(unit);
 		TestGame.frames(10);
-		TestGame.runUntil(() => !opens || find<GameLevelUI>() != null);
+		TestGame.runUntil(() => !opens || UIUtil.instance.getFVUIComponent<GameLevelUI>() != null);
 		Assert.Equal(opens, TestGame.log.ToString().Contains("action=viewCampaign&label=cpg_ridge"));
 		Assert.Equal(opens ? unit.transform.position - cam.forward * 30 : before, cam.position);
-		Assert.Equal(opens ? "Ridge Assault" : null, opens ? find<GameLevelUI>().nameLabel.text : null);
+		Assert.Equal(opens ? "Ridge Assault" : null, opens ? UIUtil.instance.getFVUIComponent<GameLevelUI>().nameLabel.text : null);
 	}
 
 	[Fact]

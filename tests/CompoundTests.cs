@@ -201,16 +201,4 @@ public class CompoundTests : IDisposable
 		Assert.NotEqual(Color.red, icon.buyLimitLabel.color);
 		Assert.Equal(new[] { icon }, clicked);
 	}
-
-	// a missing or non-numeric colour shows as colour 0
-	[Theory]
-	[InlineData(" color=\"2\"", true, "[00ffff]Viking[-]X3")]
-	[InlineData("", true, "[ffffff]Viking[-]X3")]
-	[InlineData(" color=\"gold\"", true, "[ffffff]Viking[-]X3")]
-	[InlineData(" color=\"2\"", false, "VikingX3")]
-	public void processLootTableColourFallback(string colour, bool color, string line)
-	{
-		LootTable lootTable = new LootTable { settings = "<loot><item><rule Name=\"Viking\"" + colour + " amount=\"3\"/></item></loot>" };
-		Assert.Equal(new[] { line }, Util.processLootTable(lootTable, color));
-	}
 }

@@ -104,13 +104,14 @@ public class HelperTests : IDisposable
 	}
 
 	[Theory]
-	[InlineData(true, "[00ffff]Zergling[-]X3", "[ffffff]Roach[-]X1")]
-	[InlineData(false, "ZerglingX3", "RoachX1")]
-	public void processLootTableListsTheRules(bool color, string first, string second)
+	[InlineData(true, "[00ffff]Zergling[-]X3", "[ffffff]Roach[-]X1", "[ffffff]Hydra[-]X2")]
+	[InlineData(false, "ZerglingX3", "RoachX1", "HydraX2")]
+	public void processLootTableListsTheRules(bool color, string first, string second, string third)
 	{
 		LootTable lt = new LootTable();
-		lt.settings = "<loot><i><rule Name=\"Zergling\" amount=\"3\" color=\"2\"/></i><i><gold amount=\"9\"/></i><i><rule Name=\"Roach\" amount=\"1\"/></i></loot>";
-		Assert.Equal(new List<string> { first, second }, Util.processLootTable(lt, color));
+		// a missing or non-numeric colour shows as colour 0
+		lt.settings = "<loot><i><rule Name=\"Zergling\" amount=\"3\" color=\"2\"/></i><i><gold amount=\"9\"/></i><i><rule Name=\"Roach\" amount=\"1\"/></i><i><rule Name=\"Hydra\" amount=\"2\" color=\"gold\"/></i></loot>";
+		Assert.Equal(new List<string> { first, second, third }, Util.processLootTable(lt, color));
 	}
 
 	[Theory]
